@@ -1,0 +1,89 @@
+namespace NORSAVO
+{
+    /// <summary>
+    /// Power supply driver at address 5. It sends commands through the connection directly.
+    /// </summary>
+    public class HP6652A : SCPI_DEVICE
+    {
+        protected override void InitializeCommon()
+        {
+            this.myAddr = 5;
+        }
+
+        public override void SetDefaults()
+        {
+            base.StarRST();
+        }
+
+        /// <summary>
+        /// Switches between the normal display and text mode. Returns false instead of throwing.
+        /// </summary>
+        public bool SetDisplayMode(bool normal)
+        {
+            try
+            {
+                if (normal)
+                {
+                    this.myConnection.SendCommand(string.Format("DISP:MODE NORM", new object[0]));
+                }
+                else
+                {
+                    this.myConnection.SendCommand(string.Format("DISP:MODE TEXT", new object[0]));
+                }
+            }
+            catch
+            {
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Shows the text and then switches straight back to normal mode, so the text may appear
+        /// only briefly. A quote inside lText ends the quoted argument early.
+        /// </summary>
+        public bool SetDisplayText(string lText)
+        {
+            try
+            {
+                this.myConnection.SendCommand(string.Format("DISP ON", new object[0]));
+                this.myConnection.SendCommand(string.Format("DISP:MODE TEXT", new object[0]));
+                this.myConnection.SendCommand(string.Format("DISP:TEXT \"{0}\"", lText));
+                this.myConnection.SendCommand(string.Format("DISP:MODE NORM", new object[0]));
+            }
+            catch
+            {
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// phase is ignored, as the supply has one output. The value is formatted with the current
+        /// culture, so the decimal separator may be a comma.
+        /// </summary>
+        public override void SetI(int phase, double lValue)
+        {
+            try
+            {
+                this.myConnection.SendCommand(string.Format("CURR {0}", lValue));
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        public override void SetV(int phase, double lValue)
+        {
+            try
+            {
+                this.myConnection.SendCommand(string.Format("VOLT {0}", lValue));
+            }
+            catch
+            {
+                throw;
+            }
+        }
+    }
+}
