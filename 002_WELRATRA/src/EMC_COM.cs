@@ -14,7 +14,6 @@ namespace WELRATRA
 
         public EMC_COM()
         {
-            ReceivedBytesThreshold = 1;
 
             NewLine = "\n";
             DataBits = 8;

@@ -106,6 +106,7 @@ namespace MELLENEX
                 this.comboBoxType.Items.Clear();
                 this.comboBoxType.Items.Add((object)this.myConnection.GetPortType());
                 this.comboBoxType.Enabled = false;
+                this.comboBoxType.SelectedIndex = 0;
                 this.selectedPortType = this.myConnection.GetPortType();
             }
             SerialPort serialPort = new SerialPort();
@@ -151,6 +152,7 @@ namespace MELLENEX
                 this.comboBoxPort.Items.Clear();
                 this.comboBoxPort.Items.Add((object)this.myConnection.GetPortName());
                 this.comboBoxPort.Enabled = false;
+                this.comboBoxPort.SelectedIndex = 0;
                 this.selectedPort = this.myConnection.GetPortName();
             }
             if (this.myConnection.GetBaudRate() == 0)
@@ -165,10 +167,10 @@ namespace MELLENEX
             }
             else
             {
-                this.comboBoxBaud.SelectedIndex = 0;
                 this.comboBoxBaud.Items.Clear();
                 this.comboBoxBaud.Items.Add((object)string.Format("{0}", (object)this.myConnection.GetBaudRate()));
                 this.comboBoxBaud.Enabled = false;
+                this.comboBoxBaud.SelectedIndex = 0;
                 this.selectedBaud = this.myConnection.GetBaudRate();
             }
             if (this.myConnection.HasAddress())
@@ -188,6 +190,8 @@ namespace MELLENEX
 
         private void comboBoxType_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (!this.comboBoxType.Enabled)
+                return;
             this.selectedPortType = this.myConnection.allTypeStr[this.comboBoxType.SelectedIndex];
             this.myConnection.SetPortType(this.selectedPortType);
             if (this.myConnection.HasAddress())
@@ -201,12 +205,16 @@ namespace MELLENEX
 
         private void comboBoxBaud_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (!this.comboBoxBaud.Enabled)
+                return;
             this.selectedBaud = this.myConnection.allBaudInt[this.comboBoxBaud.SelectedIndex];
             this.myConnection.SetBaudRate(this.selectedBaud);
         }
 
         private void comboBoxPort_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (!this.comboBoxPort.Enabled)
+                return;
             this.selectedPort = this.myConnection.allPortStr[this.comboBoxPort.SelectedIndex];
             this.myConnection.SetPortName(this.selectedPort);
         }

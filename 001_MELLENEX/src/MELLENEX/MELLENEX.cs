@@ -156,7 +156,6 @@ namespace MELLENEX
                 allPortStr = null;
                 SelectedPortName = "";
                 SelectedBaudRate = 0;
-                base.ReceivedBytesThreshold = 1;
                 base.NewLine = "\n";
                 base.DataBits = 8;
                 base.Handshake = Handshake.None;
