@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
 using System.Web;
-using MelleNex;
-using MAXIMCLIGUI;
 
 namespace WELRATRA
 {

@@ -10,7 +10,6 @@ namespace WELRATRA
 	 * $Id$
 	 */
     using System;
-    using DATA_PAIR = MELLENEX.Pair<uint, uint>;
     using MELLENEX;
     public class EMC_DEVICE_SPIMX : EMC_DEVICE
     {

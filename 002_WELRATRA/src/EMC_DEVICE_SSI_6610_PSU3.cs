@@ -10,7 +10,6 @@ namespace WELRATRA
 	 * $Id$
 	 */
     using System;
-    using DATA_PAIR = MELLENEX.Pair<uint, uint>;
 
     public class EMC_DEVICE_SSI_6610_PSU3 : EMC_DEVICE_SSI_6610_PSU
     {

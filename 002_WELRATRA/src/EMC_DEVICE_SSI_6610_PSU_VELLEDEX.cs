@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.Web;
-using MelleNex;
 //
 // Basic pattern of all devices. Create a device for auto-discovery.
 //

@@ -1190,16 +1190,14 @@ namespace NORSAVO
 			}
 		}
 		//SOUR:PHAS<phase>:CURR:MHAR:HARM<harmonic>:ALL? AMPL
-		public double GetSourcePhaseCurrentHarmonicsAll(int phase)
+		public double GetSourcePhaseCurrentHarmonicsAll(int phase, int harmonic)
 		{
 			if(phase == 0)
 			{
 				return 0;
 			}
-			// The format has one argument, so the {1} placeholder makes string.Format throw
-			// FormatException before any command is sent.
 			string lCommand = 
-				string.Format("SOUR:PHAS{0}:CURR:MHAR:HARM{1}:ALL? AMPL", phase);
+				string.Format("SOUR:PHAS{0}:CURR:MHAR:HARM{1}:ALL? AMPL", phase, harmonic);
 			string lResp;
 			try
 			{

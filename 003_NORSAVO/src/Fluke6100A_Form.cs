@@ -194,6 +194,10 @@ namespace NORSAVO
             if ((myFluke != null) && (!(myFluke.IsOpen)))
             {
                 myFluke.Connect();
+                if (myFluke.IsOpen)
+                {
+                    myFlukeOpened();
+                }
             }
         }
 
@@ -203,6 +207,7 @@ namespace NORSAVO
             if ((myFluke != null) && (myFluke.IsOpen))
             {
                 myFluke.Disconnect();
+                myFlukeClosed();
             }
         }
 

@@ -96,22 +96,19 @@ namespace NORSAVO
         public override double GetV()
         {
             this.SetModeACDCV();
-            this.GetResponse();
-            return 0;
+            return double.Parse(this.GetResponse(), System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public override double GetI()
         {
             this.SetModeACDCI();
-            this.GetResponse();
-            return 0;
+            return double.Parse(this.GetResponse(), System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public override double GetLF()
         {
             this.SetModeFREQ();
-            this.GetResponse();
-            return 0;
+            return double.Parse(this.GetResponse(), System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 }

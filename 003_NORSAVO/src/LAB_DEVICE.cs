@@ -105,8 +105,8 @@ namespace NORSAVO
                 this.iOpened(this, e);
             }
 
-            // Skipped when no form exists, so a device without a form still raises iOpened.
-            if (myForm != null)
+            // Skipped unless the form is a FORM_LAB_DEVICE, so a device without one still raises iOpened.
+            if (myForm is FORM_LAB_DEVICE)
             {
                 ((FORM_LAB_DEVICE)myForm).myDeviceOpened();
             }
@@ -157,7 +157,7 @@ namespace NORSAVO
         /// </summary>
         public virtual void Disconnect()
         {
-            if (myForm != null)
+            if (myForm is FORM_LAB_DEVICE)
             {
                 ((FORM_LAB_DEVICE)myForm).myDeviceClosed();
             }
@@ -349,7 +349,7 @@ namespace NORSAVO
 
         public virtual double GetT()
         {
-            return GetLF(0);
+            return GetT(0);
         }
 
         public virtual double GetT(int phase)

@@ -58,7 +58,7 @@ namespace NORSAVO
         /// </summary>
         public void CheckConnectionForData()
         {
-            SerialConnection cOM;
+            SerialConnection cOM = null;
             try
             {
                 if (this.IsOpen)
@@ -351,6 +351,7 @@ namespace NORSAVO
             {
                 widgetArray[i] = null;
             }
+            widgetArray[0] = new Widget_LabSerialPortMonitor();
             return widgetArray;
         }
 
@@ -897,7 +898,7 @@ namespace NORSAVO
                     this.myAutoQueue.Dequeue();
                 }
             }
-            else if (this.myConnectionState == 2)
+            else if ((this.myConnectionState == 2) || (this.myConnectionState == 1))
             {
                 bool lockTaken = false;
                 Queue<byte> myReadQueue = this.myReadQueue;

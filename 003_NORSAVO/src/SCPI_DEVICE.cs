@@ -257,7 +257,7 @@ namespace NORSAVO
                     myConnection.SetAddress(myAddr);
                     myConnection.response_delay = (int)myResponseDelay;
                     lResponse = myConnection.SendCommandGetResponse(command);
-                    lResponse.Trim();
+                    lResponse = lResponse.Trim();
                     return lResponse;
                 }
             }

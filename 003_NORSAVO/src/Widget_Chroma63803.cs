@@ -2,17 +2,14 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-//---------------------------------------------
-using WELREVEX;
-//---------------------------------------------
-
 namespace NORSAVO
 {
     public partial class Widget_Chroma63803 : Widget_LAB
     {
         /// <summary>
         /// The instrument wrapper is created with the field, so it exists before
-        /// InitializeComponent and the connection check in the constructor.
+        /// InitializeComponent and the connection check in the constructor; SetDevice replaces it
+        /// with the Chroma63803 it is given.
         /// </summary>
         private Chroma63803 myChroma63803 = new Chroma63803();
 
@@ -20,9 +17,21 @@ namespace NORSAVO
         {
             InitializeComponent();
             this.Name = "Chroma 63803 - AC/DC Load";
+            this.VisibleChanged += new EventHandler(Widget_Chroma63803_VisibleChanged);
+            ShowConnectionStatus();
+        }
 
-            // The connection status is read once, when the control is created. A link made later
-            // does not re-enable the panels or update the label.
+        private void Widget_Chroma63803_VisibleChanged(object sender, EventArgs e)
+        {
+            ShowConnectionStatus();
+        }
+
+        /// <summary>
+        /// Read when the control is created, given a device or shown, so a link made later
+        /// enables the panels once the page is shown again.
+        /// </summary>
+        private void ShowConnectionStatus()
+        {
             if (myChroma63803.GetConnectionStatus() == "DISCONNECTED")
             {
                 labelConnectionStatus.Text = "- Disconnected";
@@ -38,6 +47,9 @@ namespace NORSAVO
             {
                 labelConnectionStatus.Text = "- Connected";
                 labelConnectionStatus.ForeColor = Color.Green;
+                panel1.Enabled = true;
+                panel6.Enabled = true;
+                panel7.Enabled = true;
             }
         }
 
@@ -46,6 +58,11 @@ namespace NORSAVO
             if (myChroma63803 != null)
             {
                 base.SetDevice(lDevice);
+                if (lDevice is Chroma63803)
+                {
+                    myChroma63803 = (Chroma63803)lDevice;
+                }
+                ShowConnectionStatus();
             }
             else
             {
@@ -416,17 +433,17 @@ namespace NORSAVO
 
         private void GetTimeMode()
         {
-            // The time mode read back is matched as 1=Off, 2=Hold, 3=Transfer. Any other value
-            // leaves the radio buttons unchanged.
-            if (myChroma63803.GetLoadTimeMode() == 1)
+            // The time mode read back is matched as 0=Off, 1=Hold, 2=Transfer, as SetTimeMode
+            // writes it. Any other value leaves the radio buttons unchanged.
+            if (myChroma63803.GetLoadTimeMode() == 0)
             {
                 radioButtonTimeOFF.Checked = true;
             }
-            else if (myChroma63803.GetLoadTimeMode() == 2)
+            else if (myChroma63803.GetLoadTimeMode() == 1)
             {
                 radioButtonTimeHold.Checked = true;
             }
-            else if (myChroma63803.GetLoadTimeMode() == 3)
+            else if (myChroma63803.GetLoadTimeMode() == 2)
             {
                 radioButtonTimeTransfer.Checked = true;
             }

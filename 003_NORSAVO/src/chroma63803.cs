@@ -126,7 +126,7 @@ namespace NORSAVO
 
         public virtual void SetLoadPF(double PF)
         {
-            string lCom = string.Format("PF {0}", PF);
+            string lCom = string.Format("PFAC {0}", PF);
             SendCommand(lCom);
         }
 
