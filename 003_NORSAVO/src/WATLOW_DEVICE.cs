@@ -42,7 +42,7 @@ namespace NORSAVO
                 myConnection.eol = "\r";
                 myConnection.ReadTimeout = 1000;
             }
-            myConnection.Connect();
+            myConnection.Connect(myConnection.GetPortName(), myConnection.GetBaudRate());
         }
 
         public virtual void Disconnect()

@@ -54,6 +54,7 @@ namespace NORSAVO
             value.Location = new Point(36, y);
             value.Size = new Size(80, 20);
             Button button = new Button();
+            button.Name = "buttonSet" + name;
             button.Text = "Set " + name;
             button.Location = new Point(122, y);
             button.Click += set;

@@ -21,6 +21,7 @@ namespace NORSAVO
         {
             buttonMeasure = new Button();
             panelReadings = new FlowLayoutPanel();
+            buttonMeasure.Name = "buttonMeasure";
             buttonMeasure.Location = new Point(3, 3);
             buttonMeasure.Size = new Size(120, 23);
             buttonMeasure.Text = "Measure";

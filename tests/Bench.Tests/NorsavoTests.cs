@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Windows.Forms;
 using MELLENEX;
 using NORSAVO;
 using Xunit;
@@ -34,6 +36,117 @@ namespace Bench.Tests
                 Assert.Equal(12.5, device.SendCommandGetDouble("VOLT?"));
                 device.Disconnect();
                 Assert.False(device.IsOpen);
+            }
+        }
+    
+        [Fact]
+        public void FlukeSourcesTheVoltageItWasGiven()
+        {
+            using (Cable cable = new Cable("scpi.py", 104, "--link", "prologix"))
+            {
+                Fluke6100A fluke = new Fluke6100A();
+                fluke.Connect(Link(0, cable, 115200));
+                fluke.Connect();
+                fluke.SetV(230);
+                Assert.Equal(230, fluke.GetV());
+            }
+        }
+
+        [Fact]
+        public void MultimeterReadsAfterChoosingItsFunction()
+        {
+            using (Cable cable = new Cable("scpi.py", 105, "--link", "prologix", "--values", Cable.Values("22 ACDCV 1.25", "22 FREQ 50.01")))
+            {
+                HP3458A meter = new HP3458A();
+                meter.Connect(Link(0, cable, 115200));
+                meter.Connect();
+                Assert.Equal(1.25, meter.GetV());
+                Assert.Equal(50.01, meter.GetLF());
+            }
+        }
+
+        [Fact]
+        public void TemperatureUnitKeepsItsSetPoint()
+        {
+            using (Cable cable = new Cable("scpi.py", 106, "--link", "iotech", "--values", Cable.Values("9 ST 23")))
+            {
+                TP0412A unit = new TP0412A();
+                unit.Connect(Link(1, cable, 115200));
+                unit.Connect();
+                unit.SetT(-40);
+                Assert.Equal(-40, unit.GetT(true));
+                Assert.Equal(23, unit.GetT());
+            }
+        }
+
+        [Fact]
+        public void WatlowConnectsThroughThePortDialogAndSetsItsSetPoint()
+        {
+            using (Cable cable = new Cable("watlow.py", 107, "--values", Cable.Values("C1 21.5")))
+            {
+                WATLOW_942 chamber = new WATLOW_942();
+                Dialogs.Answer<SerialConnectionWindow>(window =>
+                {
+                    Dialogs.Pick(window, "comboBoxPort", cable.Port);
+                    Dialogs.Pick(window, "comboBoxBaud", "9600");
+                    Dialogs.Click(window, "buttonConnect");
+                });
+                chamber.Connect();
+                Assert.True(chamber.IsOpen);
+                Assert.Equal(85, chamber.SetT(85));
+                Assert.Equal(21.5, chamber.GetT());
+                chamber.Disconnect();
+            }
+        }
+    
+        [Fact]
+        public void ChromaSetSharesOneLinkAcrossItsPages()
+        {
+            using (Cable cable = new Cable("scpi.py", 108, "--link", "prologix", "--values",
+                Cable.Values("10 FETC:VOLT:AC? 120.5", "8 FETC:VOLT:RMS? 229.9", "8 FETCH? THDV 1.5")))
+            {
+                ALL_CHROMAS chromas = new ALL_CHROMAS();
+                chromas.Show();
+                FORM_LAB_DEVICE form = null;
+                foreach (Form open in Application.OpenForms)
+                    if (open is FORM_LAB_DEVICE && ((FORM_LAB_DEVICE)open).myDevice == chromas)
+                        form = (FORM_LAB_DEVICE)open;
+                Dialogs.Answer<DeviceConnectionWindow>(window =>
+                {
+                    Dialogs.Pick(window, "comboBoxPort", cable.Port);
+                    Dialogs.Click(window, "buttonConnect");
+                });
+                ToolStripMenuItem connection = (ToolStripMenuItem)form.MainMenuStrip.Items[0];
+                connection.DropDownItems[0].PerformClick();
+                Assert.StartsWith("Chroma 6430: PROLOGIX", form.MainMenuStrip.Items[1].Text);
+
+                TabControl tabs = (TabControl)form.Controls[0];
+                Assert.Equal(new[] { "Info", "Chroma - Measure", "Chroma 6430 - AC Source", "Chroma 66202 - Power Meter", "Chroma 63803 - AC/DC Load" },
+                    tabs.TabPages.Cast<TabPage>().Select(page => page.Text));
+                tabs.SelectedIndex = 1;
+                Control measure = tabs.TabPages[1].Controls[0];
+                Dialogs.Click(measure, "buttonMeasure");
+                Assert.Equal("120.5", measure.Controls.Find("textBoxV", true)[0].Text);
+
+                tabs.SelectedIndex = 2;
+                Control source = tabs.TabPages[2].Controls[0];
+                ((NumericUpDown)source.Controls["numericUpDownV"]).Value = 115;
+                Dialogs.Click(source, "buttonSetV");
+                Assert.Equal(115, chromas.myChroma6430.SendCommandGetDouble("VOLT?"));
+
+                tabs.SelectedIndex = 3;
+                Control meter = tabs.TabPages[3].Controls[0];
+                Dialogs.Click(meter, "buttonMeasure");
+                Assert.Equal("229.9", meter.Controls.Find("textBoxV", true)[0].Text);
+                Assert.Equal("1.5", meter.Controls.Find("textBoxTHD V", true)[0].Text);
+
+                tabs.SelectedIndex = 4;
+                Application.DoEvents();
+                Assert.Equal("- Connected", tabs.TabPages[4].Controls.Find("labelConnectionStatus", true)[0].Text);
+
+                connection.DropDownItems[1].PerformClick();
+                Assert.StartsWith("Chroma 6430: DISCONNECTED", form.MainMenuStrip.Items[1].Text);
+                form.Close();
             }
         }
     }
