@@ -49,12 +49,14 @@ namespace NORSAVO
             Label label = new Label();
             label.Text = name;
             label.Size = new Size(60, 20);
+            label.TextAlign = ContentAlignment.MiddleLeft;
             TextBox box = new TextBox();
             box.Name = "textBox" + name;
             box.ReadOnly = true;
             box.Size = new Size(100, 20);
             FlowLayoutPanel row = new FlowLayoutPanel();
-            row.Size = new Size(170, 26);
+            row.Size = new Size(200, 26);
+            row.WrapContents = false;
             row.Controls.Add(label);
             row.Controls.Add(box);
             panelReadings.Controls.Add(row);

@@ -120,10 +120,7 @@ namespace MELLENEX
         {
             if (!IsOpen)
                 return "DISCONNECTED";
-            string status = SelectedPortType + ":" + myLink.GetConnectionStatus();
-            if (HasAddress())
-                status += ":" + myAddress;
-            return status;
+            return SelectedPortType + ":" + myLink.GetConnectionStatus();
         }
 
         public void SendCommand(string command)
