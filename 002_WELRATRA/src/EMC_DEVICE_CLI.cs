@@ -1363,7 +1363,7 @@ namespace WELRATRA
             {
                 if (lConnectionState != 0)
                 {
-                    if (myConnectionState != myConnectionState)
+                    if (myConnectionState != lConnectionState)
                     {
 
                         ToggleAutoReport(); //toggle mode

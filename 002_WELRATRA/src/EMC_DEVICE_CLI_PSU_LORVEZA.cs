@@ -107,7 +107,7 @@ namespace WELRATRA
         {
             double VRMS = 0, IRMS = 0, ActivePower = 0, XT = 0, Frequency = 0;
 
-            return (ReadExistingLineAuto(ref IRMS, ref VRMS, ref ActivePower, ref XT, ref Frequency));
+            return (ReadExistingLineAuto(ref VRMS, ref IRMS, ref ActivePower, ref XT, ref Frequency));
         }
 
         /// <summary>

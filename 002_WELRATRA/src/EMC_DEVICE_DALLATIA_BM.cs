@@ -19,7 +19,7 @@ namespace WELRATRA
     protected override void InitAddresses()
     {
       this.SetID("Kestrel 78M6618 Dallatia Branch Monitor");
-      this.num_of_measurements = 10;
+      this.num_of_measurements = 11;
       this.name_of_measurements[0] = "Branch 1";
       this.name_of_measurements[1] = "Branch 2";
       this.name_of_measurements[2] = "Branch 3";

@@ -257,7 +257,7 @@ namespace WELRATRA
             myStream.Write("using WELRATRA;\n");
             myStream.Write("public class IxraTor\n");
             myStream.Write("{\n");
-            myStream.Write(String.Format("\tpublic static void RunScript(WELRATRA._6631 {0})\n", GetID()));
+            myStream.Write(String.Format("\tpublic static void RunScript({0} {1})\n", GetType().FullName, GetID()));
             myStream.Write("\t{\n");
         }
         public virtual void CloseScriptFile()

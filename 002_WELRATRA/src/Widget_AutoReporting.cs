@@ -21,6 +21,10 @@ namespace WELRATRA
         /// False after every open or close, so the user must start logging explicitly.
         /// </summary>
         bool logging;
+        /// <summary>
+        /// The boxes of ShowDecoded; null until a decoded report arrives.
+        /// </summary>
+        TextBox[] decodedBoxes;
 
         public Widget_AutoReporting()
         {
@@ -34,16 +38,16 @@ namespace WELRATRA
             Name = "Auto-Reporting";
         }
 
-        public void SetDevice(EMC_DEVICE_COM lDevice)
+        public override void SetDevice(EMC_DEVICE lDevice)
         {
             // The base keeps the device; visibility then follows supports_auto_reporting, and a
             // null device leaves the panel's visibility unchanged.
             base.SetDevice(lDevice);
 
             // Can't stop auto reporting if no autoreporting...
-            if ( lDevice != null)
+            if (lDevice is EMC_DEVICE_COM)
             {
-                if (lDevice.supports_auto_reporting == true)
+                if (((EMC_DEVICE_COM)lDevice).supports_auto_reporting == true)
                 {
                     Show();
                 }
@@ -101,7 +105,7 @@ namespace WELRATRA
             if (myDevice != null)
             {
                 // If there's any data in the buffer, show it.
-                while (( s = ((EMC_DEVICE_COM)myDevice).ReadExistingLineAuto()) != "" )
+                while (( s = ReadLineAuto()) != "" )
                 {
                     textBoxAutoData.Text += String.Format("{0},{1}", DateTime.Now, s);
 
@@ -113,6 +117,49 @@ namespace WELRATRA
             }
         }
 
+
+        /// <summary>
+        /// The next auto-report line, or "" when none is waiting. The widgets of devices that
+        /// decode their reports override it to show the decoded values as well.
+        /// </summary>
+        protected virtual string ReadLineAuto()
+        {
+            return ((EMC_DEVICE_COM)myDevice).ReadExistingLineAuto();
+        }
+
+        /// <summary>
+        /// Shows the values decoded from the last report in a row of read-only boxes above the
+        /// stream, made on the first call.
+        /// </summary>
+        protected void ShowDecoded(string[] names, params double[] values)
+        {
+            if (decodedBoxes == null)
+            {
+                decodedBoxes = new TextBox[names.Length];
+                FlowLayoutPanel row = new FlowLayoutPanel();
+                row.Location = new System.Drawing.Point(9, 62);
+                row.Size = new System.Drawing.Size(707, 50);
+                for (int i = 0; i < names.Length; i++)
+                {
+                    Label label = new Label();
+                    label.Text = names[i];
+                    label.AutoSize = true;
+                    decodedBoxes[i] = new TextBox();
+                    decodedBoxes[i].Name = "textBox" + names[i];
+                    decodedBoxes[i].ReadOnly = true;
+                    decodedBoxes[i].Width = 80;
+                    row.Controls.Add(label);
+                    row.Controls.Add(decodedBoxes[i]);
+                }
+                textBoxAutoData.Top += 56;
+                textBoxAutoData.Height -= 56;
+                Controls.Add(row);
+            }
+            for (int i = 0; i < values.Length; i++)
+            {
+                decodedBoxes[i].Text = String.Format("{0}", values[i]);
+            }
+        }
 
         private void buttonLogFile_Click(object sender, EventArgs e)
         {

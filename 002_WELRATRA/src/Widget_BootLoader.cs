@@ -24,7 +24,7 @@ namespace WELRATRA
             this.Name = "Boot Loader";
         }
 
-        public void SetDevice(EMC_DEVICE_COM lDevice)
+        public override void SetDevice(EMC_DEVICE lDevice)
         {
             base.SetDevice(lDevice);
 
@@ -34,7 +34,7 @@ namespace WELRATRA
             checkBoxWarning.Checked = false;
 
             // Enable bootloader widget if the device supports it
-            if ((lDevice != null) && (lDevice.supports_bootloader == true))
+            if ((lDevice is EMC_DEVICE_COM) && (((EMC_DEVICE_COM)lDevice).supports_bootloader == true))
             {
                 checkBoxWarning.Enabled = true;
             }

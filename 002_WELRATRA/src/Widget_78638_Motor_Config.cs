@@ -1,0 +1,65 @@
+/*
+ * The motor configuration page of the MAX78638 motor device: its nominal voltage, current and
+ * frequency, each read and written through GetVNom/SetVNom, GetINom/SetINom and GetFNom/SetFNom.
+ */
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace WELRATRA
+{
+    public class Widget_78638_Motor_Config : Widget_EMC
+    {
+        protected TextBox[] textBoxValues = new TextBox[3];
+
+        public Widget_78638_Motor_Config()
+        {
+            string[] names = { "VNom", "INom", "FNom" };
+            for (int i = 0; i < names.Length; i++)
+            {
+                Label label = new Label();
+                label.Text = names[i];
+                label.Location = new Point(3, 6 + 28 * i);
+                label.Size = new Size(50, 20);
+                textBoxValues[i] = new TextBox();
+                textBoxValues[i].Name = "textBox" + names[i];
+                textBoxValues[i].Location = new Point(56, 3 + 28 * i);
+                Controls.Add(label);
+                Controls.Add(textBoxValues[i]);
+            }
+            Button buttonGet = new Button();
+            buttonGet.Name = "buttonGet";
+            buttonGet.Text = "Get";
+            buttonGet.Location = new Point(3, 90);
+            buttonGet.Click += new EventHandler(buttonGet_Click);
+            Button buttonSet = new Button();
+            buttonSet.Name = "buttonSet";
+            buttonSet.Text = "Set";
+            buttonSet.Location = new Point(84, 90);
+            buttonSet.Click += new EventHandler(buttonSet_Click);
+            Controls.Add(buttonGet);
+            Controls.Add(buttonSet);
+            Size = new Size(200, 120);
+            Name = "Motor Configuration";
+        }
+
+        protected EMC_DEVICE_SAI_MAX78638_MD_SDK20 Motor()
+        {
+            return (EMC_DEVICE_SAI_MAX78638_MD_SDK20)myDevice;
+        }
+
+        private void buttonGet_Click(object sender, EventArgs e)
+        {
+            textBoxValues[0].Text = Motor().GetVNom().ToString();
+            textBoxValues[1].Text = Motor().GetINom().ToString();
+            textBoxValues[2].Text = Motor().GetFNom().ToString();
+        }
+
+        private void buttonSet_Click(object sender, EventArgs e)
+        {
+            Motor().SetVNom(Convert.ToDouble(textBoxValues[0].Text));
+            Motor().SetINom(Convert.ToDouble(textBoxValues[1].Text));
+            Motor().SetFNom(Convert.ToDouble(textBoxValues[2].Text));
+        }
+    }
+}
