@@ -507,7 +507,7 @@ namespace WELRATRA
         }
 
         /// <summary>
-        /// Takes only bytes already queued and never waits.
+        /// Takes only bytes already queued, after one read of the port, and never waits.
         /// </summary>
         public virtual int ReadExisting(byte[] lbuf, int offset, int count)
         {
@@ -556,6 +556,10 @@ namespace WELRATRA
                 try
                 {
                     Monitor.Enter(myReadQueue, ref lockTaken);
+                    if (this.myReadQueue.Count == 0)
+                    {
+                        this.CheckConnectionForData();
+                    }
                     if (this.myReadQueue.Count > 0)
                     {
                         return this.myReadQueue.Dequeue();
@@ -582,6 +586,10 @@ namespace WELRATRA
         {
             try
             {
+                if (this.myAutoQueue.Count == 0)
+                {
+                    this.CheckConnectionForData();
+                }
                 if (this.myAutoQueue.Count > 0)
                 {
                     return this.myAutoQueue.Dequeue();
@@ -620,6 +628,7 @@ namespace WELRATRA
         public virtual string ReadExistingLineMonitor()
         {
             string str = "";
+            this.CheckConnectionForData();
             try
             {
                 bool lockTaken = false;
@@ -654,6 +663,7 @@ namespace WELRATRA
         public virtual string ReadExistingMonitor()
         {
             string str = "";
+            this.CheckConnectionForData();
             try
             {
                 bool lockTaken = false;
@@ -943,6 +953,22 @@ namespace WELRATRA
             {
                 this.myConnectionState = 3;
             }
+        }
+
+        /// <summary>
+        /// Writes the bytes of a command, such as an SAI frame, to the port.
+        /// </summary>
+        public override bool SendCommand(byte[] cmd, int len)
+        {
+            if (len == 0)
+            {
+                return true;
+            }
+            if (len < 0)
+            {
+                return false;
+            }
+            return this.Write(cmd, len);
         }
 
         /// <summary>

@@ -104,6 +104,8 @@ namespace WELRATRA
             // thread, so it never overlaps the button handlers.
             if (myDevice != null)
             {
+                // Mono never raises DataReceived, so the port is read here.
+                ((EMC_DEVICE_COM)myDevice).CheckConnectionForData();
                 // If there's any data in the buffer, show it.
                 while (( s = ReadLineAuto()) != "" )
                 {

@@ -113,6 +113,7 @@ namespace NORSAVO
             textBoxInfo.ReadOnly = true;
             textBoxInfo.Dock = DockStyle.Fill;
             tabPageINFO.Controls.Add(textBoxInfo);
+            tabControl1.Name = "tabControl1";
             tabControl1.Dock = DockStyle.Fill;
             ClientSize = new Size(1047, 466);
             Controls.Add(tabControl1);

@@ -483,7 +483,7 @@ namespace NORSAVO
         }
 
         /// <summary>
-        /// Takes only bytes already queued and never waits.
+        /// Takes only bytes already queued, after one read of the port, and never waits.
         /// </summary>
         public virtual int ReadExisting(byte[] lbuf, int offset, int count)
         {
@@ -532,6 +532,10 @@ namespace NORSAVO
                 try
                 {
                     Monitor.Enter(myReadQueue, ref lockTaken);
+                    if (this.myReadQueue.Count == 0)
+                    {
+                        this.CheckConnectionForData();
+                    }
                     if (this.myReadQueue.Count > 0)
                     {
                         return this.myReadQueue.Dequeue();
@@ -558,6 +562,10 @@ namespace NORSAVO
         {
             try
             {
+                if (this.myAutoQueue.Count == 0)
+                {
+                    this.CheckConnectionForData();
+                }
                 if (this.myAutoQueue.Count > 0)
                 {
                     return this.myAutoQueue.Dequeue();
@@ -596,6 +604,7 @@ namespace NORSAVO
         public virtual string ReadExistingLineMonitor()
         {
             string str = "";
+            this.CheckConnectionForData();
             try
             {
                 bool lockTaken = false;
@@ -630,6 +639,7 @@ namespace NORSAVO
         public virtual string ReadExistingMonitor()
         {
             string str = "";
+            this.CheckConnectionForData();
             try
             {
                 bool lockTaken = false;

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -37,6 +38,62 @@ namespace Bench.Tests
         public static void Click(Control parent, string button)
         {
             ((Button)parent.Controls.Find(button, true)[0]).PerformClick();
+        }
+    
+        /// <summary>
+        /// Shows a device's window and connects it from its Connection menu, answering the port
+        /// dialog with the stand-in's port.
+        /// </summary>
+        public static Form OpenAndConnect(MELLENEX.MELLENEX_CLASS device, string port)
+        {
+            device.Show();
+            Form form = null;
+            foreach (Form open in Application.OpenForms)
+                if (open.Visible && open.Controls.OfType<MenuStrip>().Any())
+                    form = open;
+            Answer<MELLENEX.SerialConnectionWindow>(window =>
+            {
+                Pick(window, "comboBoxPort", port);
+                Click(window, "buttonConnect");
+            });
+            Connection(form, 0);
+            return form;
+        }
+
+        /// <summary>
+        /// Clicks item n of the window's Connection menu: 0 Connect, 1 Disconnect.
+        /// </summary>
+        public static void Connection(Form form, int item)
+        {
+            ((ToolStripMenuItem)form.Controls.OfType<MenuStrip>().First().Items[0]).DropDownItems[item].PerformClick();
+        }
+
+        /// <summary>
+        /// Brings the tab titled so to the front and returns its widget.
+        /// </summary>
+        public static Control Tab(Form form, string title)
+        {
+            TabControl tabs = (TabControl)form.Controls.Find("tabControl1", true)[0];
+            foreach (TabPage page in tabs.TabPages)
+            {
+                if (page.Text == title)
+                {
+                    tabs.SelectedTab = page;
+                    Application.DoEvents();
+                    return page.Controls.Count > 0 ? page.Controls[0] : page;
+                }
+            }
+            throw new ArgumentException(title);
+        }
+
+        public static string Text(Control parent, string name)
+        {
+            return parent.Controls.Find(name, true)[0].Text;
+        }
+
+        public static void Type(Control parent, string name, string text)
+        {
+            parent.Controls.Find(name, true)[0].Text = text;
         }
     }
 }
