@@ -69,14 +69,15 @@ namespace Bench.Tests
         }
 
         /// <summary>
-        /// Brings the tab titled so to the front and returns its widget.
+        /// Brings the tab titled so, or holding a widget of that type, to the front and returns its
+        /// widget.
         /// </summary>
         public static Control Tab(Form form, string title)
         {
             TabControl tabs = (TabControl)form.Controls.Find("tabControl1", true)[0];
             foreach (TabPage page in tabs.TabPages)
             {
-                if (page.Text == title)
+                if (page.Text == title || (page.Controls.Count > 0 && page.Controls[0].GetType().Name == title))
                 {
                     tabs.SelectedTab = page;
                     Application.DoEvents();

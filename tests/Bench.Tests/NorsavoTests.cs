@@ -149,5 +149,27 @@ namespace Bench.Tests
                 form.Close();
             }
         }
+    
+        [Fact]
+        public void SerialLabDeviceMonitorsItsLineAndUploadsFirmware()
+        {
+            using (Cable cable = new Cable("sai.py", 109))
+            {
+                LAB_DEVICE_COM device = new LAB_DEVICE_COM();
+                Form form = Dialogs.OpenAndConnect(device, cable.Port);
+                Assert.True(device.IsOpen);
+                Dialogs.Tab(form, "Monitor");
+
+                device.Write(new byte[] { 0xA5, 0x65, 0x00, 0xF6 }, 4);
+                Assert.Equal(0xAA, device.ReadByte());
+                string file = Cable.Values(":0100000001FE", ":00000001FF");
+                using (System.IO.StreamReader hex = new System.IO.StreamReader(file))
+                    Assert.True(device.SendBootLoaderFile(hex));
+                string monitor = device.ReadExistingMonitor();
+                Assert.Contains("TX:0xA5 65 00 F6", monitor);
+                Assert.Contains("RX:0x50", monitor);
+                form.Close();
+            }
+        }
     }
 }
