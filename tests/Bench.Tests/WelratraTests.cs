@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using WELRATRA;
 using Xunit;
@@ -146,6 +147,53 @@ namespace Bench.Tests
                 Dialogs.Connection(form, 1);
                 form.Close();
             }
+        }
+    
+        [Fact]
+        public void SpiDeviceConnectsThroughTheChosenAdapterAndKeepsItsRegisters()
+        {
+            EMC_DEVICE_SPI_6610 device = new EMC_DEVICE_SPI_6610();
+            device.Show();
+            Form form = Application.OpenForms[Application.OpenForms.Count - 1];
+            Dialogs.Answer<MELLENEX.FTCSPI_Form>(chooser =>
+            {
+                Assert.Equal(new[] { "Stand-in SPI A", "Stand-in SPI B" }, ((ListBox)chooser.Controls["listBoxDevices"]).Items.Cast<string>());
+                ((ListBox)chooser.Controls["listBoxDevices"]).SelectedIndex = 1;
+                Dialogs.Click(chooser, "buttonOpen");
+            });
+            Dialogs.Connection(form, 0);
+            Assert.True(device.IsOpen);
+            CheckRegisters(Dialogs.Tab(form, "Direct"), "3840C");
+            Dialogs.Connection(form, 1);
+            form.Close();
+        }
+
+        [Fact]
+        public void SpimxDeviceReadsAndWritesThroughTheUsbBoard()
+        {
+            EMC_DEVICE_SPIMX_6610 device = new EMC_DEVICE_SPIMX_6610();
+            device.Connect();
+            Assert.StartsWith("CONNECTED:MAXQ622 stand-in", device.GetConnectionStatus());
+            uint value = 0;
+            Assert.True(device.GetRegister(43, ref value));
+            Assert.Equal(0x3840Cu, value);
+            Assert.True(device.SetRegister(0x10, 0xABCDEFu));
+            Assert.True(device.GetRegister(0x10, ref value));
+            Assert.Equal(0xABCDEFu, value);
+            device.Disconnect();
+        }
+
+        private static void CheckRegisters(Control direct, string seeded)
+        {
+            Dialogs.Type(direct, "textBoxAddress", "2B");
+            Dialogs.Click(direct, "buttonReadHex");
+            Assert.Equal(seeded, Dialogs.Text(direct, "textBoxHex"));
+            Dialogs.Type(direct, "textBoxAddress", "10");
+            Dialogs.Type(direct, "textBoxHex", "123456");
+            Dialogs.Click(direct, "buttonWriteHex");
+            Dialogs.Type(direct, "textBoxHex", "");
+            Dialogs.Click(direct, "buttonReadHex");
+            Assert.Equal("123456", Dialogs.Text(direct, "textBoxHex"));
         }
     }
 }

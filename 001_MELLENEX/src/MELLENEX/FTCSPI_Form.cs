@@ -19,9 +19,11 @@ namespace MELLENEX
             myDLL = lDLL;
             listBoxDevices = new ListBox();
             buttonOpen = new Button();
+            listBoxDevices.Name = "listBoxDevices";
             listBoxDevices.Location = new Point(12, 12);
             listBoxDevices.Size = new Size(260, 95);
             listBoxDevices.DoubleClick += new EventHandler(buttonOpen_Click);
+            buttonOpen.Name = "buttonOpen";
             buttonOpen.Location = new Point(12, 113);
             buttonOpen.Size = new Size(260, 23);
             buttonOpen.Text = "Open";
