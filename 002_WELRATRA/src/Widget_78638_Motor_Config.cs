@@ -24,22 +24,23 @@ namespace WELRATRA
                 textBoxValues[i] = new TextBox();
                 textBoxValues[i].Name = "textBox" + names[i];
                 textBoxValues[i].Location = new Point(56, 3 + 28 * i);
+                Button buttonSet = new Button();
+                buttonSet.Name = "buttonSet" + names[i];
+                buttonSet.Text = "Set";
+                buttonSet.Tag = i;
+                buttonSet.Location = new Point(162, 2 + 28 * i);
+                buttonSet.Click += new EventHandler(buttonSet_Click);
                 Controls.Add(label);
                 Controls.Add(textBoxValues[i]);
+                Controls.Add(buttonSet);
             }
             Button buttonGet = new Button();
             buttonGet.Name = "buttonGet";
             buttonGet.Text = "Get";
             buttonGet.Location = new Point(3, 90);
             buttonGet.Click += new EventHandler(buttonGet_Click);
-            Button buttonSet = new Button();
-            buttonSet.Name = "buttonSet";
-            buttonSet.Text = "Set";
-            buttonSet.Location = new Point(84, 90);
-            buttonSet.Click += new EventHandler(buttonSet_Click);
             Controls.Add(buttonGet);
-            Controls.Add(buttonSet);
-            Size = new Size(200, 120);
+            Size = new Size(245, 120);
             Name = "Motor Configuration";
         }
 
@@ -57,9 +58,14 @@ namespace WELRATRA
 
         private void buttonSet_Click(object sender, EventArgs e)
         {
-            Motor().SetVNom(Convert.ToDouble(textBoxValues[0].Text));
-            Motor().SetINom(Convert.ToDouble(textBoxValues[1].Text));
-            Motor().SetFNom(Convert.ToDouble(textBoxValues[2].Text));
+            int row = (int)((Button)sender).Tag;
+            double value = Convert.ToDouble(textBoxValues[row].Text);
+            if (row == 0)
+                Motor().SetVNom(value);
+            else if (row == 1)
+                Motor().SetINom(value);
+            else
+                Motor().SetFNom(value);
         }
     }
 }

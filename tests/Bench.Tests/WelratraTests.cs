@@ -6,8 +6,29 @@ using Xunit;
 
 namespace Bench.Tests
 {
+    public class RecordedMaxq : MAXQ
+    {
+        public Form Window { get { return myForm; } }
+    }
+
     public class WelratraTests
     {
+        [Fact]
+        public void ScriptCapturedFromOneDeviceRunsOnAnother()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "maxq_capture.cs");
+            RecordedMaxq recorder = new RecordedMaxq();
+            recorder.OpenScriptFile(file);
+            recorder.Show();
+            recorder.Hide();
+            recorder.CloseScriptFile();
+
+            RecordedMaxq player = new RecordedMaxq();
+            new MELLENEX.IXRATOR(file).Run(player);
+            Assert.NotNull(player.Window);
+            Assert.False(player.Window.Visible);
+        }
+
         [Fact]
         public void CliDeviceAnswersItsTerminalDirectPageAndMonitor()
         {
@@ -194,6 +215,160 @@ namespace Bench.Tests
             Dialogs.Type(direct, "textBoxHex", "");
             Dialogs.Click(direct, "buttonReadHex");
             Assert.Equal("123456", Dialogs.Text(direct, "textBoxHex"));
+        }
+    
+        [Fact]
+        public void CliDeviceWritesCeRamAndRoutesTheRealTimeMonitor()
+        {
+            using (Cable cable = new Cable("cli.py", 114, "--values", Cable.Values("RI2002 01", "RI2004 02")))
+            {
+                EMC_DEVICE_CLI_78M6534 device = new EMC_DEVICE_CLI_78M6534();
+                Form form = Dialogs.OpenAndConnect(device, cable.Port);
+
+                Control ce = Dialogs.Tab(form, "CE");
+                Dialogs.Type(ce, "textBoxAddress", "1F");
+                Dialogs.Type(ce, "textBoxHex", "C0DE");
+                Dialogs.Click(ce, "buttonWriteHex");
+                Dialogs.Type(ce, "textBoxHex", "");
+                Dialogs.Click(ce, "buttonReadHex");
+                Assert.Equal("C0DE", Dialogs.Text(ce, "textBoxHex"));
+
+                Control rtm = Dialogs.Tab(form, "RTM");
+                Dialogs.Click(rtm, "buttonEnableRTM");
+                ((NumericUpDown)rtm.Controls.Find("numericUpDownRTM1", true)[0]).Value = 0x123;
+                Dialogs.Click(rtm, "buttonRTM1");
+                byte value = 0;
+                Assert.True(device.GetIORAM(0x2002, ref value));
+                Assert.Equal(0x09, value);
+                Assert.True(device.GetIORAM(0x2063, ref value));
+                Assert.Equal(0x23, value);
+                Assert.True(device.GetIORAM(0x2062, ref value));
+                Assert.Equal(0x01, value);
+                Dialogs.Connection(form, 1);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void MotorDeviceKeepsItsNominalValues()
+        {
+            using (Cable cable = new Cable("sai.py", 115))
+            {
+                EMC_DEVICE_SAI_MAX78638_MD_SDK20 device = new EMC_DEVICE_SAI_MAX78638_MD_SDK20();
+                Form form = Dialogs.OpenAndConnect(device, cable.Port);
+                Control motor = Dialogs.Tab(form, "Motor Configuration");
+                Dialogs.Type(motor, "textBoxVNom", "230");
+                Dialogs.Click(motor, "buttonSetVNom");
+                Dialogs.Type(motor, "textBoxVNom", "");
+                Dialogs.Click(motor, "buttonGet");
+                Assert.Equal("230", Dialogs.Text(motor, "textBoxVNom"));
+                Dialogs.Connection(form, 1);
+                form.Close();
+            }
+        }
+    
+        [Fact]
+        public void PsuDeltaDecodesItsAutoReports()
+        {
+            using (Cable cable = new Cable("cli.py", 116, "--auto", "delta", "--values",
+                Cable.Values(")39 5A14", ")3A 3E8", ")3B 2710", ")36 9C4", ")3E 32")))
+            {
+                EMC_DEVICE_CLI_PSU_DELTA device = new EMC_DEVICE_CLI_PSU_DELTA();
+                Form form = Dialogs.OpenAndConnect(device, cable.Port);
+                Control auto = Dialogs.Tab(form, "Auto-Reporting");
+                Dialogs.Click(auto, "buttonAutoReportingOn");
+                Assert.Equal("OK", Dialogs.Text(auto, "textBoxResponse"));
+                Assert.Equal("230.6", WaitFor(auto, "textBoxVRMS"));
+                Assert.Equal("1", Dialogs.Text(auto, "textBoxIRMS"));
+                Assert.Equal("10", Dialogs.Text(auto, "textBoxP"));
+                Assert.Equal("50", Dialogs.Text(auto, "textBoxLF"));
+                Dialogs.Click(auto, "buttonAutoReportingOff");
+                Dialogs.Connection(form, 1);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void Psu3ShowsItsMeasurementsAndBlkDecodesItsReports()
+        {
+            using (Cable cable = new Cable("ssi.py", 117, "--targets", "1,2", "--values", Cable.Values("57 03840C", "53 0009C4"),
+                "--auto-words", "53,53,57,57,57,57,57,57,57"))
+            {
+                EMC_DEVICE_SSI_6610_PSU3 psu3 = new EMC_DEVICE_SSI_6610_PSU3();
+                Form form = Dialogs.OpenAndConnect(psu3, cable.Port);
+                Control measurement = Dialogs.Tab(form, "Measurement");
+                Dialogs.Click(measurement, "buttonMeasure");
+                Assert.Equal("230.412", Dialogs.Text(measurement, "textBoxGetV"));
+                Dialogs.Connection(form, 1);
+                form.Close();
+
+                EMC_DEVICE_SSI_6610_BLK blk = new EMC_DEVICE_SSI_6610_BLK();
+                form = Dialogs.OpenAndConnect(blk, cable.Port);
+                Control auto = Dialogs.Tab(form, "Auto-Reporting");
+                Dialogs.Click(auto, "buttonAutoReportingOn");
+                Assert.Equal(string.Format("{0}", 0x3840C * blk.GetVSCALE()), WaitFor(auto, "textBoxVRMS"));
+                Dialogs.Click(auto, "buttonAutoReportingOff");
+                Dialogs.Connection(form, 1);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void LmuCalibratesSavesAndKeepsItsMinMax()
+        {
+            using (Cable cable = new Cable("ssi.py", 118, "--values", Cable.Values("113 000064", "119 0000C8")))
+            {
+                EMC_DEVICE_SSI_6610_LMU device = new EMC_DEVICE_SSI_6610_LMU();
+                Form form = Dialogs.OpenAndConnect(device, cable.Port);
+                Control calibration = Dialogs.Tab(form, "Calibration");
+                Dialogs.Click(calibration, "buttonCalibrate");
+                Assert.Contains("Calibration Completed 0x000000", Dialogs.Text(calibration, "textBoxResponse"));
+                Dialogs.Click(calibration, "buttonSaveCal");
+                Assert.EndsWith(": Save Successful", Dialogs.Text(calibration, "textBoxResponse"));
+
+                Control minmax = Dialogs.Tab(form, "Min/Max");
+                Dialogs.Type(minmax, "textBoxAddr1", "2B");
+                Dialogs.Click(minmax, "buttonSet1");
+                ((ComboBox)minmax.Controls.Find("comboBoxScale1", true)[0]).SelectedIndex = 0;
+                Dialogs.Click(minmax, "buttonGetAllMinMax");
+                Assert.Equal("100", Dialogs.Text(minmax, "textBoxMin1"));
+                Assert.Equal("200", Dialogs.Text(minmax, "textBoxMax1"));
+                Assert.Equal("2B", Dialogs.Text(minmax, "textBoxAddr1"));
+                Dialogs.Connection(form, 1);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void DallatiaCalibratePageSendsItsCommandsAndTargets()
+        {
+            using (Cable cable = new Cable("cli.py", 119))
+            {
+                EMC_DEVICE_DALLATIA_BM device = new EMC_DEVICE_DALLATIA_BM();
+                Form form = Dialogs.OpenAndConnect(device, cable.Port);
+                Control calibrate = Dialogs.Tab(form, "Calibrate");
+                Dialogs.Click(calibrate, "buttonCalTemp");
+                Assert.Contains("OK", Dialogs.Text(calibrate, "textBoxInfo"));
+                Dialogs.Type(calibrate, "textBoxTemp", "25.5");
+                Dialogs.Click(calibrate, "buttonSetTemp");
+                Dialogs.Type(calibrate, "textBoxTemp", "");
+                Dialogs.Click(calibrate, "buttonGetTemp");
+                Assert.Equal("25.5", Dialogs.Text(calibrate, "textBoxTemp"));
+                Assert.NotEmpty(Dialogs.Tab(form, "Power").Controls.Find("myLoads_10", true));
+                Dialogs.Connection(form, 1);
+                form.Close();
+            }
+        }
+
+        /// <summary>
+        /// The text of a box that the page fills from the report stream, once it is there.
+        /// </summary>
+        private static string WaitFor(Control page, string box)
+        {
+            DateTime end = DateTime.Now.AddSeconds(3);
+            while (DateTime.Now < end && page.Controls.Find(box, true).Length == 0)
+                Application.DoEvents();
+            return Dialogs.Text(page, box);
         }
     }
 }
