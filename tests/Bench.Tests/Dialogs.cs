@@ -42,22 +42,31 @@ namespace Bench.Tests
     
         /// <summary>
         /// Shows a device's window and connects it from its Connection menu, answering the port
-        /// dialog with the stand-in's port.
+        /// dialog with the stand-in's port, and the instrument link dialog also with a link type.
         /// </summary>
-        public static Form OpenAndConnect(MELLENEX.MELLENEX_CLASS device, string port)
+        public static Form OpenAndConnect(MELLENEX.MELLENEX_CLASS device, string port, string type = null)
         {
             device.Show();
             Form form = null;
             foreach (Form open in Application.OpenForms)
                 if (open.Visible && open.Controls.OfType<MenuStrip>().Any())
                     form = open;
-            Answer<MELLENEX.SerialConnectionWindow>(window =>
-            {
-                Pick(window, "comboBoxPort", port);
-                Click(window, "buttonConnect");
-            });
+            if (type == null)
+                Answer<MELLENEX.SerialConnectionWindow>(window => Connect(window, port));
+            else
+                Answer<MELLENEX.DeviceConnectionWindow>(window =>
+                {
+                    Pick(window, "comboBoxType", type);
+                    Connect(window, port);
+                });
             Connection(form, 0);
             return form;
+        }
+
+        private static void Connect(Form window, string port)
+        {
+            Pick(window, "comboBoxPort", port);
+            Click(window, "buttonConnect");
         }
 
         /// <summary>
@@ -69,8 +78,7 @@ namespace Bench.Tests
         }
 
         /// <summary>
-        /// Brings the tab titled so, or holding a widget of that type, to the front and returns its
-        /// widget.
+        /// Brings the tab titled so, or holding a widget of that type, to the front and returns it.
         /// </summary>
         public static Control Tab(Form form, string title)
         {
@@ -81,7 +89,7 @@ namespace Bench.Tests
                 {
                     tabs.SelectedTab = page;
                     Application.DoEvents();
-                    return page.Controls.Count > 0 ? page.Controls[0] : page;
+                    return page;
                 }
             }
             throw new ArgumentException(title);

@@ -171,5 +171,53 @@ namespace Bench.Tests
                 form.Close();
             }
         }
+    
+        [Fact]
+        public void InstrumentWindowSendsQueriesAndReaddresses()
+        {
+            using (Cable cable = new Cable("scpi.py", 120, "--link", "iotech", "--values",
+                Cable.Values("18 *IDN? FIRST", "5 *IDN? SECOND")))
+            {
+                SCPI_DEVICE device = new SCPI_DEVICE();
+                Form form = Dialogs.OpenAndConnect(device, cable.Port, "IOTECH Micro488A");
+                Assert.True(device.IsOpen);
+                Control scpi = Dialogs.Tab(form, "SCPI");
+                Dialogs.Click(scpi, "buttonIDN");
+                Assert.Equal("FIRST", Dialogs.Text(scpi, "textBoxIDN"));
+
+                Control text = Dialogs.Tab(form, "Text Commands");
+                Dialogs.Type(text, "textBoxCommand", "CURR 1.5");
+                Dialogs.Click(text, "buttonSendCommand");
+                Dialogs.Type(text, "textBoxCommand", "CURR?");
+                Dialogs.Click(text, "buttonSendCommandGetResponse");
+                Assert.Equal("1.5", Dialogs.Text(text, "textBoxResponse"));
+
+                Control gpib = Dialogs.Tab(form, "GPIB Commands");
+                ((NumericUpDown)gpib.Controls.Find("numericUpDownAddr", true)[0]).Value = 5;
+                Dialogs.Click(gpib, "buttonAddr");
+                Dialogs.Tab(form, "SCPI");
+                Dialogs.Click(scpi, "buttonIDN");
+                Assert.Equal("SECOND", Dialogs.Text(scpi, "textBoxIDN"));
+
+                Dialogs.Connection(form, 1);
+                Assert.False(device.IsOpen);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void FlukeWindowShowsItsPanelsOnceConnected()
+        {
+            using (Cable cable = new Cable("scpi.py", 121, "--link", "prologix"))
+            {
+                Fluke6100A fluke = new Fluke6100A();
+                Form form = Dialogs.OpenAndConnect(fluke, cable.Port, "PROLOGIX USB2GPIB");
+                Assert.True(fluke.IsOpen);
+                Assert.True(form.Controls.Find("groupBoxMain", true)[0].Visible);
+                Dialogs.Connection(form, 1);
+                Assert.False(form.Controls.Find("groupBoxMain", true)[0].Visible);
+                form.Close();
+            }
+        }
     }
 }

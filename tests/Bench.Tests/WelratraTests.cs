@@ -91,7 +91,7 @@ namespace Bench.Tests
 
                 Control fundamentals = Dialogs.Tab(form, "Fundamentals");
                 Dialogs.Click(fundamentals, "buttonMeasure");
-                Assert.Equal("229.5", ((DataGridView)fundamentals.Controls["gridReadings"]).Rows[0].Cells[0].Value);
+                Assert.Equal("229.5", ((DataGridView)fundamentals.Controls.Find("gridReadings", true)[0]).Rows[0].Cells[0].Value);
 
                 Control sai = Dialogs.Tab(form, "SAI");
                 Dialogs.Click(sai, "buttonGetVersion");
@@ -101,7 +101,7 @@ namespace Bench.Tests
 
                 Assert.Contains("TX:0xA5 64 00 F7", device.ReadExistingMonitor().Replace("\r\n", ""));
 
-                Assert.True(Dialogs.Tab(form, "Boot Loader").Controls["checkBoxWarning"].Enabled);
+                Assert.True(Dialogs.Tab(form, "Boot Loader").Controls.Find("checkBoxWarning", true)[0].Enabled);
                 Dialogs.Tab(form, "SAI");
                 Dialogs.Click(sai, "buttonBootLoader");
                 Assert.Equal("OK", Dialogs.Text(sai, "textBoxResponse"));
@@ -124,6 +124,9 @@ namespace Bench.Tests
                 Assert.True(device.IsOpen);
 
                 Control ssi = Dialogs.Tab(form, "SSI");
+                Dialogs.Type(ssi, "hextBoxSetDeviceAddress", "5");
+                Dialogs.Click(ssi, "buttonSetTarget");
+                Assert.Equal("FAIL: Device 0x05 not found", Dialogs.Text(ssi, "textBoxResponse"));
                 Dialogs.Type(ssi, "hextBoxSetDeviceAddress", "1");
                 Dialogs.Click(ssi, "buttonSetTarget");
                 Assert.Equal("PASS: Device 0x01 selected", Dialogs.Text(ssi, "textBoxResponse"));
@@ -148,7 +151,7 @@ namespace Bench.Tests
 
                 Control fundamentals = Dialogs.Tab(form, "Fundamentals");
                 Dialogs.Click(fundamentals, "buttonMeasure");
-                Assert.Equal("230", ((DataGridView)fundamentals.Controls["gridReadings"]).Rows[0].Cells[0].Value);
+                Assert.Equal("230", ((DataGridView)fundamentals.Controls.Find("gridReadings", true)[0]).Rows[0].Cells[0].Value);
 
                 Control calibration = Dialogs.Tab(form, "Widget_6610_PSU_Calibration");
                 Dialogs.Click(calibration, "buttonSaveCal");
@@ -369,6 +372,30 @@ namespace Bench.Tests
             while (DateTime.Now < end && page.Controls.Find(box, true).Length == 0)
                 Application.DoEvents();
             return Dialogs.Text(page, box);
+        }
+    
+        [Fact]
+        public void VelledexDecodesTheSaiReportStream()
+        {
+            using (Cable cable = new Cable("sai.py", 122, "--values", Cable.Values("0500 E8036400E600020032")))
+            {
+                EMC_DEVICE_SAI_6613_PSU_DC_VELLEDEX_SOLLEVIA device = new EMC_DEVICE_SAI_6613_PSU_DC_VELLEDEX_SOLLEVIA();
+                Form form = Dialogs.OpenAndConnect(device, cable.Port);
+                Control auto = Dialogs.Tab(form, "Auto-Reporting");
+                Dialogs.Click(auto, "buttonAutoReportingOn");
+                Assert.Equal("230", WaitFor(auto, "textBoxVRMS"));
+                Assert.Equal("100", Dialogs.Text(auto, "textBoxP"));
+                Dialogs.Click(auto, "buttonAutoReportingOff");
+                Dialogs.Connection(form, 1);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void Crc8MatchesItsCheckValue()
+        {
+            byte[] check = System.Text.Encoding.ASCII.GetBytes("123456789");
+            Assert.Equal(0xF7, new CRC8(0x131, 0xFF).CalculateCRC8(check, 0, check.Length));
         }
     }
 }
