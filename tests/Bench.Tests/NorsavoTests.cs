@@ -66,39 +66,43 @@ namespace Bench.Tests
         }
 
         [Fact]
-        public void TemperatureUnitKeepsItsSetPoint()
+        public void TemperatureUnitWindowSetsItsPointAndFlow()
         {
             using (Cable cable = new Cable("scpi.py", 106, "--link", "iotech", "--values", Cable.Values("9 ST 23")))
             {
                 TP0412A unit = new TP0412A();
-                unit.Connect(Link(1, cable, 115200));
-                unit.Connect();
-                unit.SetT(-40);
+                Form form = Dialogs.OpenAndConnect(unit, cable.Port, "IOTECH Micro488A");
+                ((NumericUpDown)form.Controls.Find("numericUpDownTemperature", true)[0]).Value = -40;
+                Dialogs.Click(form, "buttonTemperature");
+                Dialogs.Click(form, "buttonFlowOn");
                 Assert.Equal(-40, unit.GetT(true));
                 Assert.Equal(23, unit.GetT());
+                Assert.Equal(1, unit.SendCommandGetInt("RW?"));
+                Dialogs.Connection(form, 1);
+                form.Close();
             }
         }
 
         [Fact]
-        public void WatlowConnectsThroughThePortDialogAndSetsItsSetPoint()
+        public void WatlowWindowSetsAndReadsTheChamber()
         {
             using (Cable cable = new Cable("watlow.py", 107, "--values", Cable.Values("C1 21.5")))
             {
                 WATLOW_942 chamber = new WATLOW_942();
-                Dialogs.Answer<SerialConnectionWindow>(window =>
-                {
-                    Dialogs.Pick(window, "comboBoxPort", cable.Port);
-                    Dialogs.Pick(window, "comboBoxBaud", "9600");
-                    Dialogs.Click(window, "buttonConnect");
-                });
-                chamber.Connect();
+                Form form = Dialogs.OpenAndConnect(chamber, cable.Port);
                 Assert.True(chamber.IsOpen);
-                Assert.Equal(85, chamber.SetT(85));
-                Assert.Equal(21.5, chamber.GetT());
-                chamber.Disconnect();
+                NumericUpDown reading = (NumericUpDown)form.Controls.Find("numericUpDownGetTemperature", true)[0];
+                ((NumericUpDown)form.Controls.Find("numericUpDownTemperature", true)[0]).Value = 85;
+                Dialogs.Click(form, "buttonTemperature");
+                Assert.Equal(85, reading.Value);
+                Dialogs.Click(form, "buttonGetTemperature");
+                Assert.Equal(21.5m, reading.Value);
+                Dialogs.Connection(form, 1);
+                Assert.False(chamber.IsOpen);
+                form.Close();
             }
         }
-    
+
         [Fact]
         public void ChromaSetSharesOneLinkAcrossItsPages()
         {
