@@ -177,6 +177,32 @@ namespace Bench.Tests
         public void SpiDeviceConnectsThroughTheChosenAdapterAndKeepsItsRegisters()
         {
             EMC_DEVICE_SPI_6610 device = new EMC_DEVICE_SPI_6610();
+            Form form = OpenSpi(device);
+            CheckRegisters(Dialogs.Tab(form, "Direct"), "3840C");
+            Dialogs.Connection(form, 1);
+            form.Close();
+        }
+
+        [Fact]
+        public void PmdReadsARegisterBlockInOneTransfer()
+        {
+            EMC_DEVICE_SPI_6615_PMD device = new EMC_DEVICE_SPI_6615_PMD();
+            Form form = OpenSpi(device);
+            Control block = Dialogs.Tab(form, "Block Read");
+            Dialogs.Type(block, "textBoxAddress", "2A");
+            ((NumericUpDown)block.Controls.Find("numericUpDownCount", true)[0]).Value = 2;
+            Dialogs.Click(block, "buttonRead");
+            Assert.Equal(new[] { "2A: 000000", "2B: 03840C" }, ((ListBox)block.Controls.Find("listBoxValues", true)[0]).Items.Cast<string>());
+            Dialogs.Connection(form, 1);
+            form.Close();
+        }
+
+        /// <summary>
+        /// Shows an FTDI SPI device's window and connects it, choosing the second of the two
+        /// adapters the stand-in reports.
+        /// </summary>
+        private static Form OpenSpi(EMC_DEVICE_SPI device)
+        {
             device.Show();
             Form form = Application.OpenForms[Application.OpenForms.Count - 1];
             Dialogs.Answer<MELLENEX.FTCSPI_Form>(chooser =>
@@ -187,24 +213,20 @@ namespace Bench.Tests
             });
             Dialogs.Connection(form, 0);
             Assert.True(device.IsOpen);
-            CheckRegisters(Dialogs.Tab(form, "Direct"), "3840C");
-            Dialogs.Connection(form, 1);
-            form.Close();
+            return form;
         }
 
         [Fact]
         public void SpimxDeviceReadsAndWritesThroughTheUsbBoard()
         {
             EMC_DEVICE_SPIMX_6610 device = new EMC_DEVICE_SPIMX_6610();
-            device.Connect();
+            device.Show();
+            Form form = Application.OpenForms[Application.OpenForms.Count - 1];
+            Dialogs.Connection(form, 0);
             Assert.StartsWith("CONNECTED:MAXQ622 stand-in", device.GetConnectionStatus());
-            uint value = 0;
-            Assert.True(device.GetRegister(43, ref value));
-            Assert.Equal(0x3840Cu, value);
-            Assert.True(device.SetRegister(0x10, 0xABCDEFu));
-            Assert.True(device.GetRegister(0x10, ref value));
-            Assert.Equal(0xABCDEFu, value);
-            device.Disconnect();
+            CheckRegisters(Dialogs.Tab(form, "Direct"), "3840C");
+            Dialogs.Connection(form, 1);
+            form.Close();
         }
 
         private static void CheckRegisters(Control direct, string seeded)
