@@ -11,14 +11,14 @@ namespace Bench.Tests
     /// </summary>
     public static class Dialogs
     {
-        public static void Answer<T>(Action<T> fill) where T : Form
+        public static void Answer<T>(Action<T> fill, Func<T, bool> which = null) where T : Form
         {
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form form in Application.OpenForms)
                 {
-                    if (form is T && form.Visible)
+                    if (form is T && form.Visible && (which == null || which((T)form)))
                     {
                         timer.Stop();
                         fill((T)form);
@@ -103,6 +103,18 @@ namespace Bench.Tests
         public static void Type(Control parent, string name, string text)
         {
             parent.Controls.Find(name, true)[0].Text = text;
+        }
+    
+        /// <summary>
+        /// Answers the next file dialog (Save As or Open) with this path.
+        /// </summary>
+        public static void ChooseFile(string path)
+        {
+            Answer<Form>(dialog =>
+            {
+                dialog.Controls.OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                dialog.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            }, dialog => dialog.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
         }
     }
 }

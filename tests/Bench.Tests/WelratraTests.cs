@@ -53,9 +53,21 @@ namespace Bench.Tests
                 Dialogs.Click(direct, "buttonReadDecimal");
                 Assert.Equal("-1.25", Dialogs.Text(direct, "textBoxDecimal"));
 
-                string monitor = device.ReadExistingMonitor();
-                Assert.Contains("TX:)40?", monitor);
-                Assert.Contains("RX:)40?", monitor);
+                Control monitor = Dialogs.Tab(form, "Monitor");
+                string log = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cli_monitor.txt");
+                System.IO.File.Delete(log);
+                Dialogs.ChooseFile(log);
+                Dialogs.Click(monitor, "buttonLogFile");
+                Dialogs.Click(monitor, "buttonLogPause");
+                Dialogs.Tab(form, "CLI");
+                Dialogs.Click(cli, "buttonInfo");
+                Dialogs.Tab(form, "Monitor");
+                DateTime end = DateTime.Now.AddSeconds(1);
+                while (DateTime.Now < end)
+                    Application.DoEvents();
+                Dialogs.Click(monitor, "buttonLogFile");
+                Assert.Contains("TX:I", System.IO.File.ReadAllText(log));
+                Assert.Contains("RX:I", System.IO.File.ReadAllText(log));
 
                 Dialogs.Connection(form, 1);
                 Assert.False(device.IsOpen);
@@ -101,14 +113,17 @@ namespace Bench.Tests
 
                 Assert.Contains("TX:0xA5 64 00 F7", device.ReadExistingMonitor().Replace("\r\n", ""));
 
-                Assert.True(Dialogs.Tab(form, "Boot Loader").Controls.Find("checkBoxWarning", true)[0].Enabled);
-                Dialogs.Tab(form, "SAI");
                 Dialogs.Click(sai, "buttonBootLoader");
                 Assert.Equal("OK", Dialogs.Text(sai, "textBoxResponse"));
-                Assert.Equal(1, device.SetConnectionState(1));
-                Assert.True(device.SendHexRecord(":0100000001FE"));
                 Assert.False(device.SendHexRecord(":0100000001FF"));
-                Assert.True(device.SendHexRecord(":00000001FF"));
+                Control loader = Dialogs.Tab(form, "Boot Loader");
+                ((CheckBox)loader.Controls.Find("checkBoxWarning", true)[0]).Checked = true;
+                Dialogs.ChooseFile(Cable.Values(":0100000001FE", ":00000001FF"));
+                Dialogs.Click(loader, "buttonLoad");
+                DateTime end = DateTime.Now.AddSeconds(5);
+                while (DateTime.Now < end && !Dialogs.Text(loader, "labelStatus").Contains("Finished"))
+                    Application.DoEvents();
+                Assert.Equal("Bootloader Finished Downloading Firmware Image", Dialogs.Text(loader, "labelStatus"));
                 Dialogs.Connection(form, 1);
                 form.Close();
             }
