@@ -24,7 +24,8 @@ namespace Bench.Tests
             recorder.CloseScriptFile();
 
             RecordedMaxq player = new RecordedMaxq();
-            new MELLENEX.IXRATOR(file).Run(player);
+            Dialogs.ChooseFile(file);
+            player.RunScript();
             Assert.NotNull(player.Window);
             Assert.False(player.Window.Visible);
         }
