@@ -10,8 +10,8 @@ namespace WELRATRA
 
     /// <summary>
     /// Serial device driver. Bytes read from the port are sorted by connection state: AUTOREPORT
-    /// bytes go to myAutoQueue, INTERACTIVE bytes go to myReadQueue, and every byte is also logged
-    /// to myMonitorQueue.
+    /// bytes go to myAutoQueue, INTERACTIVE and BOOTLOADER bytes go to myReadQueue, and every byte
+    /// is also logged to myMonitorQueue.
     /// </summary>
     public class EMC_DEVICE_COM : EMC_DEVICE
     {

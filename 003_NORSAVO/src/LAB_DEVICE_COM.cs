@@ -10,8 +10,8 @@ namespace NORSAVO
 
     /// <summary>
     /// Serial device driver. Bytes read from the port are sorted by connection state: AUTOREPORT
-    /// bytes go to myAutoQueue, INTERACTIVE bytes go to myReadQueue, and every byte is also logged
-    /// to myMonitorQueue.
+    /// bytes go to myAutoQueue, INTERACTIVE and BOOTLOADER bytes go to myReadQueue, and every byte
+    /// is also logged to myMonitorQueue.
     /// </summary>
     public class LAB_DEVICE_COM : LAB_DEVICE
     {
@@ -342,7 +342,7 @@ namespace NORSAVO
         }
 
         /// <summary>
-        /// Always returns ten empty slots.
+        /// Returns ten slots: the serial monitor first, the rest empty.
         /// </summary>
         public override Widget_LAB[] GetWidgets()
         {
