@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.IO;
 using System.Windows.Forms;
 using MELLENEX;
@@ -84,6 +85,33 @@ namespace Bench.Tests
             Assert.Equal(9600, connection.GetBaudRate());
             Assert.Equal(connection.allTypeStr[1], connection.GetPortType());
             Assert.Equal(7, connection.GetAddress());
+        }
+    
+        [Fact]
+        public void StartListsTheDeviceClassesAndOpensTheirWindows()
+        {
+            MainForm main = new MainForm();
+            main.Show();
+            ListBox list = main.Controls.OfType<ListBox>().First();
+            string[] names = list.Items.Cast<string>().ToArray();
+            Assert.Contains("MELLENEX.MAXQ622_SPI", names);
+            Assert.Contains("NORSAVO.ALL_CHROMAS", names);
+            Assert.Contains("WELRATRA.EMC_DEVICE_CLI_SIMPLE", names);
+            Assert.DoesNotContain("MELLENEX.MELLENEX_CLASS", names);
+
+            int before = Application.OpenForms.Count;
+            list.SelectedItem = "MELLENEX.MAXQ622_SPI";
+            main.Controls.OfType<Button>().First().PerformClick();
+            Assert.Equal(before + 1, Application.OpenForms.Count);
+            Assert.Equal("MELLENEX.MAXQ622_SPI", Application.OpenForms[before].Text);
+
+            foreach (string name in names)
+            {
+                MELLENEX_CLASS device = (MELLENEX_CLASS)Activator.CreateInstance(typeof(MainForm).Assembly.GetType(name));
+                device.Show();
+            }
+            while (Application.OpenForms.Count > 0)
+                Application.OpenForms[0].Close();
         }
     }
 }
