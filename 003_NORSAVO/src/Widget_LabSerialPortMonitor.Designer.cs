@@ -31,10 +31,12 @@ namespace NORSAVO
             this.buttonLogPause.TabIndex = 50;
             this.buttonLogPause.Text = "Start Logging";
             this.buttonLogPause.UseVisualStyleBackColor = true;
+            this.buttonLogPause.Click += new System.EventHandler(this.buttonLogPause_Click);
             // 
             // timer1
             // 
             this.timer1.Interval = 200;
+            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             // 
             // buttonLogFile
             // 
@@ -44,6 +46,7 @@ namespace NORSAVO
             this.buttonLogFile.TabIndex = 49;
             this.buttonLogFile.Text = "Open Log File";
             this.buttonLogFile.UseVisualStyleBackColor = true;
+            this.buttonLogFile.Click += new System.EventHandler(this.buttonLogFile_Click);
             // 
             // textBoxLogData
             // 
@@ -56,6 +59,7 @@ namespace NORSAVO
             this.textBoxLogData.Size = new System.Drawing.Size(709, 272);
             this.textBoxLogData.TabIndex = 48;
             this.textBoxLogData.WordWrap = false;
+            this.textBoxLogData.TextChanged += new System.EventHandler(this.textBoxLogData_TextChanged);
             // 
             // Widget_LabSerialPortMonitor
             // 

@@ -95,6 +95,16 @@ namespace Bench.Tests
             throw new ArgumentException(title);
         }
 
+        /// <summary>
+        /// Lets the windows' timers and events run for this long.
+        /// </summary>
+        public static void Pump(double seconds)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (DateTime.Now < end)
+                Application.DoEvents();
+        }
+
         public static string Text(Control parent, string name)
         {
             return parent.Controls.Find(name, true)[0].Text;

@@ -162,16 +162,26 @@ namespace Bench.Tests
                 LAB_DEVICE_COM device = new LAB_DEVICE_COM();
                 Form form = Dialogs.OpenAndConnect(device, cable.Port);
                 Assert.True(device.IsOpen);
-                Dialogs.Tab(form, "Monitor");
+                Control monitor = Dialogs.Tab(form, "Monitor");
+                string log = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "lab_monitor.txt");
+                System.IO.File.Delete(log);
+                Dialogs.ChooseFile(log);
+                Dialogs.Click(monitor, "buttonLogFile");
+                Assert.Equal("Close Log File", Dialogs.Text(monitor, "buttonLogFile"));
 
                 device.Write(new byte[] { 0xA5, 0x65, 0x00, 0xF6 }, 4);
                 Assert.Equal(0xAA, device.ReadByte());
+                Dialogs.Pump(0.5);
+                Assert.Contains("TX:0xA5 65 00 F6", Dialogs.Text(monitor, "textBoxLogData"));
+                Assert.Contains("RX:0xAA", Dialogs.Text(monitor, "textBoxLogData"));
                 string file = Cable.Values(":0100000001FE", ":00000001FF");
                 using (System.IO.StreamReader hex = new System.IO.StreamReader(file))
                     Assert.True(device.SendBootLoaderFile(hex));
-                string monitor = device.ReadExistingMonitor();
-                Assert.Contains("TX:0xA5 65 00 F6", monitor);
-                Assert.Contains("RX:0x50", monitor);
+                Dialogs.Pump(0.5);
+                Dialogs.Click(monitor, "buttonLogFile");
+                string logged = System.IO.File.ReadAllText(log);
+                Assert.Contains("TX:0xA5 65 00 F6", logged);
+                Assert.Contains("RX:0x50", logged);
                 form.Close();
             }
         }
