@@ -755,7 +755,10 @@ namespace WELRATRA
             bool ret_val = false;
             string PARSE_ADDRESS;
 
-            PARSE_ADDRESS = String.Format("]{0,0:X0}=+{1,0:0.###}", address, data) + myEOL;
+            if (data < 0)
+                PARSE_ADDRESS = String.Format("]{0,0:X0}={1,0:0.###}", address, data) + myEOL;
+            else
+                PARSE_ADDRESS = String.Format("]{0,0:X0}=+{1,0:0.###}", address, data) + myEOL;
 
             string reg_response = "";
 

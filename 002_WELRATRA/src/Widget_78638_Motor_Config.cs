@@ -11,6 +11,7 @@ namespace WELRATRA
     public class Widget_78638_Motor_Config : Widget_EMC
     {
         protected TextBox[] textBoxValues = new TextBox[3];
+        protected Label labelStatus = new Label();
 
         public Widget_78638_Motor_Config()
         {
@@ -40,6 +41,10 @@ namespace WELRATRA
             buttonGet.Location = new Point(3, 90);
             buttonGet.Click += new EventHandler(buttonGet_Click);
             Controls.Add(buttonGet);
+            labelStatus.Name = "labelStatus";
+            labelStatus.Location = new Point(84, 95);
+            labelStatus.Size = new Size(160, 20);
+            Controls.Add(labelStatus);
             Size = new Size(245, 120);
             Name = "Motor Configuration";
         }
@@ -59,7 +64,17 @@ namespace WELRATRA
         private void buttonSet_Click(object sender, EventArgs e)
         {
             int row = (int)((Button)sender).Tag;
-            double value = Convert.ToDouble(textBoxValues[row].Text);
+            double value = 0;
+            labelStatus.Text = "";
+            try
+            {
+                value = Convert.ToDouble(textBoxValues[row].Text);
+            }
+            catch
+            {
+                labelStatus.Text = "Input Data Format Error";
+                return;
+            }
             if (row == 0)
                 Motor().SetVNom(value);
             else if (row == 1)

@@ -70,6 +70,23 @@ namespace WELRATRA
     }
 
     /// <summary>
+    /// Reads the typed input; malformed input shows "Input Data Format Error" and nothing is sent.
+    /// </summary>
+    private bool Parse(Action parse)
+    {
+      try
+      {
+        parse();
+        return true;
+      }
+      catch
+      {
+        labelStatus.Text = "Input Data Format Error";
+        return false;
+      }
+    }
+
+    /// <summary>
     /// The four accesses; Widget_CE reads and writes CE RAM through the same page.
     /// </summary>
     protected virtual bool ReadHex(int address, ref uint data)
@@ -95,27 +112,39 @@ namespace WELRATRA
     private void buttonReadHex_Click(object sender, EventArgs e)
     {
       uint data = 0;
-      bool ok = ReadHex(Address(), ref data);
+      int address = 0;
+      if (!Parse(() => address = Address()))
+        return;
+      bool ok = ReadHex(address, ref data);
       textBoxHex.Text = string.Format("{0:X}", data);
       Show(ok);
     }
 
     private void buttonWriteHex_Click(object sender, EventArgs e)
     {
-      Show(WriteHex(Address(), uint.Parse(textBoxHex.Text.Trim(), NumberStyles.HexNumber)));
+      int address = 0;
+      uint data = 0;
+      if (Parse(() => { address = Address(); data = uint.Parse(textBoxHex.Text.Trim(), NumberStyles.HexNumber); }))
+        Show(WriteHex(address, data));
     }
 
     private void buttonReadDecimal_Click(object sender, EventArgs e)
     {
       double data = 0;
-      bool ok = ReadDecimal(Address(), ref data);
+      int address = 0;
+      if (!Parse(() => address = Address()))
+        return;
+      bool ok = ReadDecimal(address, ref data);
       textBoxDecimal.Text = string.Format("{0}", data);
       Show(ok);
     }
 
     private void buttonWriteDecimal_Click(object sender, EventArgs e)
     {
-      Show(WriteDecimal(Address(), double.Parse(textBoxDecimal.Text.Trim())));
+      int address = 0;
+      double data = 0;
+      if (Parse(() => { address = Address(); data = double.Parse(textBoxDecimal.Text.Trim()); }))
+        Show(WriteDecimal(address, data));
     }
   }
 }

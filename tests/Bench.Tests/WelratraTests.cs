@@ -53,6 +53,9 @@ namespace Bench.Tests
                 Dialogs.Type(direct, "textBoxDecimal", "");
                 Dialogs.Click(direct, "buttonReadDecimal");
                 Assert.Equal("-1.25", Dialogs.Text(direct, "textBoxDecimal"));
+                Dialogs.Type(direct, "textBoxAddress", "07G0");
+                Dialogs.Click(direct, "buttonWriteDecimal");
+                Assert.Equal("Input Data Format Error", Dialogs.Text(direct, "labelStatus"));
 
                 Control monitor = Dialogs.Tab(form, "Monitor");
                 string log = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cli_monitor.txt");
@@ -63,9 +66,7 @@ namespace Bench.Tests
                 Dialogs.Tab(form, "CLI");
                 Dialogs.Click(cli, "buttonInfo");
                 Dialogs.Tab(form, "Monitor");
-                DateTime end = DateTime.Now.AddSeconds(1);
-                while (DateTime.Now < end)
-                    Application.DoEvents();
+                Dialogs.Pump(1);
                 Dialogs.Click(monitor, "buttonLogFile");
                 Assert.Contains("TX:I", System.IO.File.ReadAllText(log));
                 Assert.Contains("RX:I", System.IO.File.ReadAllText(log));
@@ -273,6 +274,12 @@ namespace Bench.Tests
                 Dialogs.Type(ce, "textBoxHex", "");
                 Dialogs.Click(ce, "buttonReadHex");
                 Assert.Equal("C0DE", Dialogs.Text(ce, "textBoxHex"));
+                Dialogs.Type(ce, "textBoxAddress", "22");
+                Dialogs.Type(ce, "textBoxDecimal", "-12.375");
+                Dialogs.Click(ce, "buttonWriteDecimal");
+                Dialogs.Type(ce, "textBoxDecimal", "");
+                Dialogs.Click(ce, "buttonReadDecimal");
+                Assert.Equal("-12.375", Dialogs.Text(ce, "textBoxDecimal"));
 
                 Control rtm = Dialogs.Tab(form, "RTM");
                 Dialogs.Click(rtm, "buttonEnableRTM");
@@ -303,6 +310,9 @@ namespace Bench.Tests
                 Dialogs.Type(motor, "textBoxVNom", "");
                 Dialogs.Click(motor, "buttonGet");
                 Assert.Equal("230", Dialogs.Text(motor, "textBoxVNom"));
+                Dialogs.Type(motor, "textBoxVNom", "");
+                Dialogs.Click(motor, "buttonSetVNom");
+                Assert.Equal("Input Data Format Error", Dialogs.Text(motor, "labelStatus"));
                 Dialogs.Connection(form, 1);
                 form.Close();
             }
