@@ -214,6 +214,34 @@ namespace Bench.Tests
             form.Close();
         }
 
+        [Fact]
+        public void SpiDevicesWithoutAnAdapterNeitherConnectNorRead()
+        {
+            Environment.SetEnvironmentVariable("SPICHIP_DEVICES", "0");
+            try
+            {
+                EMC_DEVICE_SPI_6610 device = new EMC_DEVICE_SPI_6610();
+                device.Show();
+                Form form = Application.OpenForms[Application.OpenForms.Count - 1];
+                Assert.Equal("No SPI Devices Detected!", Assert.Throws<Exception>(() => Dialogs.Connection(form, 0)).Message);
+                Control direct = Dialogs.Tab(form, "Direct");
+                Dialogs.Type(direct, "textBoxAddress", "2B");
+                Dialogs.Click(direct, "buttonReadHex");
+                Assert.Equal("0", Dialogs.Text(direct, "textBoxHex"));
+                form.Close();
+
+                EMC_DEVICE_SPIMX_6610 board = new EMC_DEVICE_SPIMX_6610();
+                board.Show();
+                Dialogs.Connection(Application.OpenForms[Application.OpenForms.Count - 1], 0);
+                Assert.False(board.IsOpen);
+                Application.OpenForms[Application.OpenForms.Count - 1].Close();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("SPICHIP_DEVICES", "2");
+            }
+        }
+
         /// <summary>
         /// Shows an FTDI SPI device's window and connects it, choosing the second of the two
         /// adapters the stand-in reports.
