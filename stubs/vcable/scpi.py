@@ -2,9 +2,11 @@
 the virtual serial cable, reached on a direct serial line or behind a Prologix or IOtech GPIB
 adapter, which route each command by GPIB address. Each instrument keeps the values set and
 answers queries from them; readings come from the initial-values file ('<address> <query> <value>'
-a line; the address is ignored on a direct line) and are 0 when not given.
+a line; the address is ignored on a direct line) and are 0 when not given. Behind an adapter only
+the addresses that the file names or --addresses lists (e.g. 18,5) hold an instrument; a command
+to any other address gets no reply, as on a real bus. A direct line has its one instrument.
 
-    python3 scpi.py --port 91 --link prologix --values readings.txt
+    python3 scpi.py --port 91 --link prologix --values readings.txt --addresses 18
 """
 import re
 from vcable import Lines, arguments, load_values, serve
@@ -82,27 +84,31 @@ class Instrument:
 
 
 class Bus:
-    def __init__(self, link, values):
+    def __init__(self, link, values, addresses):
         self.link = link
-        self.instruments = {}
         self.address = 0
         self.pending = {}
         self.lines = Lines(b"\n")
+        present = {int(name.partition(" ")[0]) for name in values} | set(addresses)
+        self.instruments = {0: Instrument(0)} if link == "serial" else {a: Instrument(a) for a in present}
         for name, value in values.items():
             address, _, key = name.partition(" ")
             self.instrument(int(address)).state[key.upper()] = value
 
     def instrument(self, address):
-        if self.link == "serial":
-            address = 0
-        return self.instruments.setdefault(address, Instrument(address))
+        """The instrument at this address, or None where the bus has none."""
+        return self.instruments.get(0 if self.link == "serial" else address)
 
     def send(self, address, command):
+        if self.instrument(address) is None:
+            return
         reply = self.instrument(address).handle(command)
         if reply is not None:
             self.pending[address] = reply
 
     def read(self, address):
+        if self.instrument(address) is None:
+            return ""
         reply = self.pending.pop(address, None)
         return (reply if reply is not None else self.instrument(address).reading()) + "\n"
 
@@ -134,5 +140,6 @@ class Bus:
 
 
 if __name__ == "__main__":
-    options = arguments(__doc__, link={"choices": ["serial", "prologix", "iotech"], "default": "serial"})
-    serve(options.port, Bus(options.link, load_values(options.values)).answer)
+    options = arguments(__doc__, link={"choices": ["serial", "prologix", "iotech"], "default": "serial"},
+                        addresses={"type": lambda text: [int(a) for a in text.split(",")], "default": []})
+    serve(options.port, Bus(options.link, load_values(options.values), options.addresses).answer)

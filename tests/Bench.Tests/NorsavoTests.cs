@@ -42,7 +42,7 @@ namespace Bench.Tests
         [Fact]
         public void FlukeSourcesTheVoltageItWasGiven()
         {
-            using (Cable cable = new Cable("scpi.py", 104, "--link", "prologix"))
+            using (Cable cable = new Cable("scpi.py", 104, "--link", "prologix", "--addresses", "18"))
             {
                 Fluke6100A fluke = new Fluke6100A();
                 fluke.Connect(Link(0, cable, 115200));
@@ -213,6 +213,14 @@ namespace Bench.Tests
                 Dialogs.Click(scpi, "buttonIDN");
                 Assert.Equal("SECOND", Dialogs.Text(scpi, "textBoxIDN"));
 
+                Dialogs.Tab(form, "GPIB Commands");
+                ((NumericUpDown)gpib.Controls.Find("numericUpDownAddr", true)[0]).Value = 7;
+                Dialogs.Click(gpib, "buttonAddr");
+                Dialogs.Tab(form, "SCPI");
+                Dialogs.Click(scpi, "buttonIDN");
+                Assert.Equal("", Dialogs.Text(scpi, "textBoxIDN"));
+                Assert.Equal("The operation has timed out.", Dialogs.Text(form, "labelException"));
+
                 Dialogs.Connection(form, 1);
                 Assert.False(device.IsOpen);
                 form.Close();
@@ -222,7 +230,7 @@ namespace Bench.Tests
         [Fact]
         public void FlukeWindowShowsItsPanelsOnceConnected()
         {
-            using (Cable cable = new Cable("scpi.py", 121, "--link", "prologix"))
+            using (Cable cable = new Cable("scpi.py", 121, "--link", "prologix", "--addresses", "18"))
             {
                 Fluke6100A fluke = new Fluke6100A();
                 Form form = Dialogs.OpenAndConnect(fluke, cable.Port, "PROLOGIX USB2GPIB");
