@@ -80,8 +80,8 @@ class Chip:
     def frame(self):
         reg = lambda a: int(self.value(")", a))
         if self.auto == "lorveza":
-            scale = lambda a, s: linear11(reg(a) * s)
-            body = b"DSE" + struct.pack("<HHH", scale(0x39, 0.001), scale(0x3A, 0.001), scale(0x3B, 0.001))
+            # V, I and P go out as the registers' counts; the program applies its own scales.
+            body = b"DSE" + struct.pack("<HHH", linear11(reg(0x39)), linear11(reg(0x3A)), linear11(reg(0x3B)))
             body += bytes([reg(0x36) & 0xFF, reg(0x3E) & 0xFF])
             return body + bytes([(-sum(body)) & 0xFF])
         body = bytes([0x68]) + struct.pack(">HH", reg(0x39) & 0xFFFF, reg(0x3A) & 0xFFFF)

@@ -346,18 +346,20 @@ namespace Bench.Tests
             }
         }
     
-        [Fact]
-        public void PsuDeltaDecodesItsAutoReports()
+        [Theory]
+        [InlineData(typeof(EMC_DEVICE_CLI_PSU_DELTA), "delta", "5A14", "230.6", 116)]
+        [InlineData(typeof(EMC_DEVICE_CLI_PSU_LORVEZA), "lorveza", "38400", "230.4", 117)]
+        public void PsuDecodesItsAutoReportsWithItsScales(Type type, string frames, string voltage, string shown, int port)
         {
-            using (Cable cable = new Cable("cli.py", 116, "--auto", "delta", "--values",
-                Cable.Values(")39 5A14", ")3A 3E8", ")3B 2710", ")36 9C4", ")3E 32")))
+            using (Cable cable = new Cable("cli.py", port, "--auto", frames, "--values",
+                Cable.Values(")39 " + voltage, ")3A 3E8", ")3B 2710", ")36 9C4", ")3E 32")))
             {
-                EMC_DEVICE_CLI_PSU_DELTA device = new EMC_DEVICE_CLI_PSU_DELTA();
+                EMC_DEVICE_CLI_PSU_DELTA device = (EMC_DEVICE_CLI_PSU_DELTA)Activator.CreateInstance(type);
                 Form form = Dialogs.OpenAndConnect(device, cable.Port);
                 Control auto = Dialogs.Tab(form, "Auto-Reporting");
                 Dialogs.Click(auto, "buttonAutoReportingOn");
                 Assert.Equal("OK", Dialogs.Text(auto, "textBoxResponse"));
-                Assert.Equal("230.6", WaitFor(auto, "textBoxVRMS"));
+                Assert.Equal(shown, WaitFor(auto, "textBoxVRMS"));
                 Assert.Equal("1", Dialogs.Text(auto, "textBoxIRMS"));
                 Assert.Equal("10", Dialogs.Text(auto, "textBoxP"));
                 Assert.Equal("50", Dialogs.Text(auto, "textBoxLF"));
