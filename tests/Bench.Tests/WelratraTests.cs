@@ -47,12 +47,7 @@ namespace Bench.Tests
                 Dialogs.Type(direct, "textBoxAddress", "39");
                 Dialogs.Click(direct, "buttonReadHex");
                 Assert.Equal("5A14", Dialogs.Text(direct, "textBoxHex"));
-                Dialogs.Type(direct, "textBoxAddress", "40");
-                Dialogs.Type(direct, "textBoxDecimal", "-1.25");
-                Dialogs.Click(direct, "buttonWriteDecimal");
-                Dialogs.Type(direct, "textBoxDecimal", "");
-                Dialogs.Click(direct, "buttonReadDecimal");
-                Assert.Equal("-1.25", Dialogs.Text(direct, "textBoxDecimal"));
+                WriteAndReadBack(direct, "40", "Decimal", "-1.25");
                 Dialogs.Type(direct, "textBoxAddress", "07G0");
                 Dialogs.Click(direct, "buttonWriteDecimal");
                 Assert.Equal("Input Data Format Error", Dialogs.Text(direct, "labelStatus"));
@@ -92,12 +87,7 @@ namespace Bench.Tests
                 Assert.Contains("78M6631+PPM 01 02 03", Dialogs.Text(info, "textBoxInfo"));
 
                 Control direct = Dialogs.Tab(form, "Direct");
-                Dialogs.Type(direct, "textBoxAddress", "520");
-                Dialogs.Type(direct, "textBoxHex", "ABCDEF");
-                Dialogs.Click(direct, "buttonWriteHex");
-                Dialogs.Type(direct, "textBoxHex", "");
-                Dialogs.Click(direct, "buttonReadHex");
-                Assert.Equal("ABCDEF", Dialogs.Text(direct, "textBoxHex"));
+                WriteAndReadBack(direct, "520", "Hex", "ABCDEF");
 
                 Control powers = Dialogs.Tab(form, "Power");
                 Dialogs.Click(powers, "buttonMeasure");
@@ -274,17 +264,26 @@ namespace Bench.Tests
             form.Close();
         }
 
+        /// <summary>
+        /// Writes a value at an address through a register page (Direct or CE) in its hex or
+        /// decimal box, clears the box and reads the value back.
+        /// </summary>
+        private static void WriteAndReadBack(Control page, string address, string box, string value)
+        {
+            Dialogs.Type(page, "textBoxAddress", address);
+            Dialogs.Type(page, "textBox" + box, value);
+            Dialogs.Click(page, "buttonWrite" + box);
+            Dialogs.Type(page, "textBox" + box, "");
+            Dialogs.Click(page, "buttonRead" + box);
+            Assert.Equal(value, Dialogs.Text(page, "textBox" + box));
+        }
+
         private static void CheckRegisters(Control direct, string seeded)
         {
             Dialogs.Type(direct, "textBoxAddress", "2B");
             Dialogs.Click(direct, "buttonReadHex");
             Assert.Equal(seeded, Dialogs.Text(direct, "textBoxHex"));
-            Dialogs.Type(direct, "textBoxAddress", "10");
-            Dialogs.Type(direct, "textBoxHex", "123456");
-            Dialogs.Click(direct, "buttonWriteHex");
-            Dialogs.Type(direct, "textBoxHex", "");
-            Dialogs.Click(direct, "buttonReadHex");
-            Assert.Equal("123456", Dialogs.Text(direct, "textBoxHex"));
+            WriteAndReadBack(direct, "10", "Hex", "123456");
         }
     
         [Fact]
@@ -296,18 +295,8 @@ namespace Bench.Tests
                 Form form = Dialogs.OpenAndConnect(device, cable.Port);
 
                 Control ce = Dialogs.Tab(form, "CE");
-                Dialogs.Type(ce, "textBoxAddress", "1F");
-                Dialogs.Type(ce, "textBoxHex", "C0DE");
-                Dialogs.Click(ce, "buttonWriteHex");
-                Dialogs.Type(ce, "textBoxHex", "");
-                Dialogs.Click(ce, "buttonReadHex");
-                Assert.Equal("C0DE", Dialogs.Text(ce, "textBoxHex"));
-                Dialogs.Type(ce, "textBoxAddress", "22");
-                Dialogs.Type(ce, "textBoxDecimal", "-12.375");
-                Dialogs.Click(ce, "buttonWriteDecimal");
-                Dialogs.Type(ce, "textBoxDecimal", "");
-                Dialogs.Click(ce, "buttonReadDecimal");
-                Assert.Equal("-12.375", Dialogs.Text(ce, "textBoxDecimal"));
+                WriteAndReadBack(ce, "1F", "Hex", "C0DE");
+                WriteAndReadBack(ce, "22", "Decimal", "-12.375");
 
                 Control rtm = Dialogs.Tab(form, "RTM");
                 Dialogs.Click(rtm, "buttonEnableRTM");
