@@ -55,6 +55,7 @@ namespace MELLENEX
         public static void Main()
         {
             Application.EnableVisualStyles();
+            Application.ThreadException += (sender, e) => MessageBox.Show(e.Exception.Message, "Devices");
             Application.Run(new MainForm());
         }
     }
