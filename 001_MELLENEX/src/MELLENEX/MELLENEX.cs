@@ -651,8 +651,8 @@ namespace MELLENEX
                 if (!this.IsOpen) return MAXQ622_SPI.ARGERROR;
                 if (this.boardIndex < 0) return MAXQ622_SPI.ARGERROR;
                 uint cnt = (uint)(rcnt + tcnt);
-                if(tcnt > rbuf.Length)return MAXQ622_SPI.ARGERROR;
-                if(rcnt > tbuf.Length)return MAXQ622_SPI.ARGERROR;
+                if(cnt > rbuf.Length)return MAXQ622_SPI.ARGERROR;
+                if(cnt > tbuf.Length)return MAXQ622_SPI.ARGERROR;
                 int SPI_ret;
                 SPI_ret = MAXQ622_SPI.TargetBoardSPITransfer(this.boardIndex, 0, 0x00030000,
                     (ushort)cnt, tbuf, rbuf);
