@@ -286,6 +286,7 @@ namespace WELRATRA
             escale64 <<= 32;
             GetRegister(ESCALE_ADDR + 1, ref srcData);
             escale64 += (uint)srcData;
+            ESCALE = escale64;
 
             return 1.0 / ESCALE;
         }// End GetESCALE() ------------------------------------------------------------
@@ -368,7 +369,7 @@ namespace WELRATRA
         /// </summary>
         public override double GetLFSCALE()
         {
-            LFSCALE = 2.384185791015625E-7;
+            LFSCALE = (double)Math.Pow(2, -16);
             return LFSCALE;
         }// End GetLFSCALE() ------------------------------------------------------------
 

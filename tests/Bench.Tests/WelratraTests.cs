@@ -191,6 +191,22 @@ namespace Bench.Tests
         }
 
         [Fact]
+        public void SpiLmuShowsTheLineFrequencyInHertz()
+        {
+            EMC_DEVICE_SPI_6610_LMU device = new EMC_DEVICE_SPI_6610_LMU();
+            Form form = OpenSpi(device);
+            Control direct = Dialogs.Tab(form, "Direct");
+            Dialogs.Type(direct, "textBoxAddress", "6D");
+            Dialogs.Type(direct, "textBoxHex", "320000");
+            Dialogs.Click(direct, "buttonWriteHex");
+            Control powers = Dialogs.Tab(form, "Power");
+            Dialogs.Click(powers, "buttonMeasure");
+            Assert.Equal("50", Dialogs.Text(powers, "textBoxGetLF"));
+            Dialogs.Connection(form, 1);
+            form.Close();
+        }
+
+        [Fact]
         public void PmdReadsARegisterBlockInOneTransfer()
         {
             EMC_DEVICE_SPI_6615_PMD device = new EMC_DEVICE_SPI_6615_PMD();
