@@ -372,10 +372,16 @@ namespace WELRATRA
         public bool GetPagedVote(int page, int addr, ref uint data)
         {
             uint[] tempData = new uint[3] { 0, 1, 2 };
+            int loopCtr = 0;
             try
             {
                 while ((tempData[0] != tempData[1]) || (tempData[0] != tempData[2]))
                 {
+                    ++loopCtr;
+                    if (loopCtr > 100)
+                    {
+                        return false;
+                    }
                     UnlockFPI();
                     GetPagedRegister(page, addr, ref tempData[0]);
                     UnlockFPI();
