@@ -146,7 +146,7 @@ namespace WELRATRA
                 int curAddr = P_ADDR[phase];
 
                 if (!GetRegister24(curAddr, ref retu)) { return 0; }
-                da = ((double)((int)retu / ((double)PSCALE)));
+                da = ((double)(ToInt24(retu) / ((double)PSCALE)));
 
                 return da;
             }
@@ -161,7 +161,7 @@ namespace WELRATRA
                 int curAddr = Q_ADDR[phase];
 
                 if (!GetRegister24(curAddr, ref retu)) { return 0; }
-                da = ((double)((int)retu / ((double)PSCALE)));
+                da = ((double)(ToInt24(retu) / ((double)PSCALE)));
 
                 return da;
             }
