@@ -49,7 +49,7 @@ namespace WELRATRA
                 int readByte;
                 lock (lock_read)
                 {
-                    while ((readByte = ReadByte()) >= 0)
+                    while (BytesToRead > 0 && (readByte = ReadByte()) >= 0)
                     {
                         if (readByte < 256)
                         {
