@@ -398,6 +398,10 @@ namespace WELRATRA
 			{
 				return(false);
 			}
+			if(cmd.Length<len)
+			{
+				cmd=new char[len];
+			}
 			for(int count=0;count<len;count++)
 			{
 				cmd[count]=(char) b[count];
@@ -426,8 +430,11 @@ namespace WELRATRA
 					}
 				}
 			}
-			catch
+			catch(Exception ex)
 			{
+				last_error_text=ex.Message;
+				last_error_exc=ex;
+				last_error_time=DateTime.Now;
 				return("");
 			}
 		}
@@ -613,7 +620,7 @@ namespace WELRATRA
 			int a=LFSCALE_ADDR;
 			if(a<0) {return LFSCALE;}
 			uint ltscale=0;
-			GetRegister(LFSCALE_ADDR,ref ltscale);
+			if(!GetRegister(LFSCALE_ADDR,ref ltscale)) {return LFSCALE;}
 			this.LFSCALE=ltscale;
 			return(LFSCALE);
 		}
@@ -658,7 +665,7 @@ namespace WELRATRA
 			int a=TSCALE_ADDR;
 			if(a<0) {return TSCALE;}
 			uint tscale=0;
-			GetRegister(TSCALE_ADDR,ref tscale);
+			if(!GetRegister(TSCALE_ADDR,ref tscale)) {return TSCALE;}
 			this.TSCALE=(double)tscale;
 			return(TSCALE);
 		}
@@ -717,7 +724,7 @@ namespace WELRATRA
 			int a=PFSCALE_ADDR;
 			if(a<0) {return PFSCALE;}
 			uint ltscale=0;
-			GetRegister(PFSCALE_ADDR,ref ltscale);
+			if(!GetRegister(PFSCALE_ADDR,ref ltscale)) {return PFSCALE;}
 			this.PFSCALE=ltscale;
 			return(PFSCALE);
 		}
@@ -764,7 +771,7 @@ namespace WELRATRA
 			int a=CFSCALE_ADDR;
 			if(a<0) {return CFSCALE;}
 			uint ltscale=0;
-			GetRegister(CFSCALE_ADDR,ref ltscale);
+			if(!GetRegister(CFSCALE_ADDR,ref ltscale)) {return CFSCALE;}
 			this.CFSCALE=ltscale;
 			return(CFSCALE);
 		}
@@ -811,7 +818,7 @@ namespace WELRATRA
 			int a=PHSCALE_ADDR;
 			if(a<0) {return PHSCALE;}
 			uint ltscale=0;
-			GetRegister(PHSCALE_ADDR,ref ltscale);
+			if(!GetRegister(PHSCALE_ADDR,ref ltscale)) {return PHSCALE;}
 			this.PHSCALE=ltscale;
 			return(PHSCALE);
 		}
@@ -865,7 +872,7 @@ namespace WELRATRA
 			int a=VSCALE_ADDR;
 			if(a<0) {return VSCALE;}
 			uint ltscale=0;
-			GetRegister(a,ref ltscale);
+			if(!GetRegister(a,ref ltscale)) {return VSCALE;}
 			this.VSCALE=ltscale;
 			return(VSCALE);
 		}
@@ -919,7 +926,7 @@ namespace WELRATRA
 			int a=ISCALE_ADDR;
 			if(a<0) {return ISCALE;}
 			uint ltscale=0;
-			GetRegister(ISCALE_ADDR,ref ltscale);
+			if(!GetRegister(ISCALE_ADDR,ref ltscale)) {return ISCALE;}
 			this.ISCALE=ltscale;
 			return(ISCALE);
 		}
@@ -973,7 +980,7 @@ namespace WELRATRA
 			int a=PSCALE_ADDR;
 			if(a<0) {return PSCALE;}
 			uint ltscale=0;
-			GetRegister(PSCALE_ADDR,ref ltscale);
+			if(!GetRegister(PSCALE_ADDR,ref ltscale)) {return PSCALE;}
 			this.PSCALE=ltscale;
 			return(PSCALE);
 		}
@@ -1562,7 +1569,7 @@ namespace WELRATRA
 			int a=ESCALE_ADDR;
 			if(a<0) {return ESCALE;}
 			uint ltscale=0;
-			GetRegister(ESCALE_ADDR,ref ltscale);
+			if(!GetRegister(ESCALE_ADDR,ref ltscale)) {return ESCALE;}
 			this.ESCALE=ltscale;
 			return(ESCALE);
 		}
