@@ -65,10 +65,18 @@ namespace WELRATRA
                             if (response[i] == '>')
                             {
                                 string[] result2 = response.Split('\n'); //split echo and value
+                                if (result2.Length < 2)
+                                {
+                                    result = false;
+                                    break;
+                                }
                                 result2[0] = result2[0].Trim();
                                 result2[1] = result2[1].Trim();
                                 if (result2[0] != cmd.Trim())
+                                {
                                     result = false;
+                                    break;
+                                }
                                 try
                                 {
                                     data = Convert.ToUInt32(result2[1], 16);
@@ -81,6 +89,8 @@ namespace WELRATRA
                                 }
                             }
                         }
+                        if (i == 255) //no prompt received
+                            result = false;
                     }
 
                     return result;
@@ -378,6 +388,8 @@ namespace WELRATRA
 
                             if (b2 == '!') //error - failed
                                 return 0;
+
+                            return (ushort)(b1 + b2 * 0x100);
 
                         }
                         catch (Exception)
@@ -1017,7 +1029,7 @@ namespace WELRATRA
         {
             WordSize = 1;
 
-            num_of_measurements = 3;
+            num_of_measurements = 4;
             name_of_measurements[0] = "Phase A";
             name_of_measurements[1] = "Phase B";
             name_of_measurements[2] = "Phase C";
