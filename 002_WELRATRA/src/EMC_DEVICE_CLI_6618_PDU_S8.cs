@@ -32,7 +32,7 @@ namespace WELRATRA
 
             try
             {
-                GetRegister(0x0288, ref data);
+                if (!GetRegister(0x0288, ref data)) { return false; }
                 data &= (uint)(1 << phase);
                 if (data == 0) { return true; }
                 else { return false; }
