@@ -216,6 +216,10 @@ namespace WELRATRA
             // Check for a response
             int ResponseLen = CheckAutoResponse(myAutoQueue);
 
+            // Drop one byte of an invalid frame so parsing can resynchronise
+            if (ResponseLen < 0)
+                myAutoQueue.Dequeue();
+
             // Read the response
             if (ResponseLen > 0)
             {
