@@ -129,6 +129,8 @@ namespace WELRATRA
 
             // Check for a response
             int ResponseLen = CheckAutoResponse(myAutoQueue);
+            if (ResponseLen < 0)
+                myAutoQueue.Dequeue();
 
             // Read the response
             if (ResponseLen > 0)
