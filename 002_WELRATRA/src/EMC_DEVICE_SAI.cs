@@ -578,7 +578,7 @@ namespace WELRATRA
                 uint ep = 0, eq = 0;
                 double epd = GetEP(phase, ref ep);
                 double eqd = GetEQ(phase, ref eq);
-                retu = (uint)Math.Sqrt(ep * ep + eq * eq);
+                retu = (uint)Math.Sqrt((double)(int)ep * (int)ep + (double)(int)eq * (int)eq);
                 return Math.Sqrt(epd * epd + eqd * eqd);
             }
             catch
@@ -1761,18 +1761,17 @@ namespace WELRATRA
 
         public virtual bool InvokeBootLoader()
         {
-            byte[] cmd = new byte[256];
-            int cmd_len = 4 + (multi_point ? 1 : 0);
-            cmd[0] = START_CODE;
-            cmd[1] = (byte)(BOOTLOADER_CMD | (multi_point ? 0x80 : 0x00));
-            cmd[2] = (byte)device_address;
-            cmd[cmd_len - 2] = 0x00; // 0 data bytes
-            cmd[cmd_len - 1] = CalculateCheckSum(cmd, cmd_len - 1);
-            
             try
             {
                 for (int retry = 0; retry < retries_allowed; retry++) 
                 {
+                    byte[] cmd = new byte[256];
+                    int cmd_len = 4 + (multi_point ? 1 : 0);
+                    cmd[0] = START_CODE;
+                    cmd[1] = (byte)(BOOTLOADER_CMD | (multi_point ? 0x80 : 0x00));
+                    cmd[2] = (byte)device_address;
+                    cmd[cmd_len - 2] = 0x00; // 0 data bytes
+                    cmd[cmd_len - 1] = CalculateCheckSum(cmd, cmd_len - 1);
                     if (SendCommandGetResponse(ref cmd, ref cmd_len))
                     {
 
@@ -1792,18 +1791,17 @@ namespace WELRATRA
 
         public override bool RelayControl()
         {
-            byte[] cmd = new byte[256];
-            int cmd_len = 4 + (multi_point ? 1 : 0);
-            cmd[0] = START_CODE;
-            cmd[1] = (byte)(RELAY_CMD | (multi_point ? 0x80 : 0x00));
-            cmd[2] = (byte)device_address;
-            cmd[cmd_len - 2] = 0x00; // 0 data bytes
-            cmd[cmd_len - 1] = CalculateCheckSum(cmd, cmd_len - 1);
-
             try
             {
                 for (int retry = 0; retry < retries_allowed; retry++)
                 {
+                    byte[] cmd = new byte[256];
+                    int cmd_len = 4 + (multi_point ? 1 : 0);
+                    cmd[0] = START_CODE;
+                    cmd[1] = (byte)(RELAY_CMD | (multi_point ? 0x80 : 0x00));
+                    cmd[2] = (byte)device_address;
+                    cmd[cmd_len - 2] = 0x00; // 0 data bytes
+                    cmd[cmd_len - 1] = CalculateCheckSum(cmd, cmd_len - 1);
                     if (SendCommandGetResponse(ref cmd, ref cmd_len))
                     {
 
@@ -1883,7 +1881,7 @@ namespace WELRATRA
             }
             else
             {
-                exp = 0;
+                exp = 23;
                 while (ddata >= 16777216)
                 {
                     ddata /= 2.0;

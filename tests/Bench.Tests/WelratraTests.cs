@@ -88,6 +88,7 @@ namespace Bench.Tests
 
                 Control direct = Dialogs.Tab(form, "Direct");
                 WriteAndReadBack(direct, "520", "Hex", "ABCDEF");
+                WriteAndReadBack(direct, "520", "Decimal", "12345678");
 
                 Control powers = Dialogs.Tab(form, "Power");
                 Dialogs.Click(powers, "buttonMeasure");
