@@ -124,7 +124,7 @@ namespace WELRATRA
             cmd[idx++] = (byte)((data >> 16) & 0xFF);
             cmd[idx++] = (byte)((data >> 8) & 0xFF);
             cmd[idx++] = (byte)((data >> 0) & 0xFF);
-            cmd[idx++] = CalculateCRC8(cmd, 2, 6);
+            cmd[idx++] = CalculateCRC8(cmd, 2, 7);
             cmd[idx++] = CMD_CNTRL_BYTE_START_END;
 
             if (!EncodeSLIP(cmd, ref idx)) { return false; }
@@ -133,7 +133,7 @@ namespace WELRATRA
             {
                 if (!SendCommandGetResponse(ref cmd, ref idx)) { return false; }
 
-                return false;
+                return true;
             }
             catch { return false; }
         }
@@ -149,7 +149,7 @@ namespace WELRATRA
 
             try
             {
-                for (cmd_idx = 2; cmd_idx < cmd_len - 2; cmd_idx++)
+                for (cmd_idx = 2; cmd_idx < cmd_len - 1; cmd_idx++)
                 {
                     if (cmd[cmd_idx] == CMD_CNTRL_BYTE_START_END ||
                         cmd[cmd_idx] == CMD_CNTRL_BYTE_ESC)
