@@ -552,10 +552,15 @@ namespace WELRATRA
             temp[0] = 0;
             temp[1] = 1;
             temp[2] = 2;
+            if (myConnection == null)
+                return false;
+            int count = 0;
             try
             {
                 while ((temp[0] != temp[1]) || (temp[0] != temp[2]))
                 {
+                    count++;
+                    if (count > 100) return false;
                     UnlockFPI();
                     GetPagedRegister(page, addr, ref temp[0]);
                     UnlockFPI();
