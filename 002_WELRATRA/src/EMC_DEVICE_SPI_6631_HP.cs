@@ -199,6 +199,9 @@ namespace WELRATRA
 
                     last_error_text = string.Format("ACK = 0x{0:X} 0x{1:X}", ackbuf[0], ackbuf[1]);
 
+                    if ((((ackbuf[0] + ackbuf[1]) % 256) != 0) && (++NumTriesAck > retries_allowed))
+                        return 0;
+
                 }
                 catch
                 {
