@@ -233,7 +233,10 @@ namespace WELRATRA
 				try
 				{
 					tdata = 0;
-					GetRegister16((addr + 0x1000) * this.WordSize, ref tdata);
+					if (!GetRegister16((addr + 0x1000) * this.WordSize, ref tdata))
+					{
+						return false;
+					}
 					data = (ushort)tdata;
 
 					return true;
@@ -759,7 +762,7 @@ namespace WELRATRA
 
 			if ((uval & 0x800000) != 0)
 			{ // Take the 2's complement of the result in this case
-				result = -result;
+				result = result - 1.0;
 			}
 
 			return result;
