@@ -262,7 +262,7 @@ namespace WELRATRA
             }
             catch
             {
-                return 1;
+                throw;
             }
         }
 
@@ -306,8 +306,8 @@ namespace WELRATRA
 
         override public double GetVSCALE()
         {
-            ISCALE = 667.0 / (1 << 23);
-            return ISCALE;
+            VSCALE = 667.0 / (1 << 23);
+            return VSCALE;
         }
 
     }
