@@ -131,7 +131,7 @@ namespace WELRATRA
             if (IsOpen)
             {
                 uint data = 0;
-                GetRegister(3, ref data);
+                if (!GetRegister(3, ref data)) { return "Device info not available"; }
                 int year = 2000 + (int)((data >> 12) & 0x0f);
                 int month = (int)((data >> 8) & 0x0f);
                 int version = (int)(10 * ((data >> 4) & 0x0f) + ((data >> 0) & 0x0f));

@@ -88,7 +88,10 @@ namespace WELRATRA
                 int month = 0;
                 int day = 0;
 
-                this.GetRegister(3, ref retval);
+                if (!this.GetRegister(3, ref retval))
+                {
+                    return "Device info not available";
+                }
                 year = 2000 + (int)((retval >> 12) & (uint)0xF);
                 month = (int)((retval >> 8) & (uint)0xF);
                 day = (int)(10 * ((retval >> 4) & (uint)0xF) + (retval & (uint)0xF));

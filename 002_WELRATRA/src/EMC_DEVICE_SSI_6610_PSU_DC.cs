@@ -87,7 +87,7 @@ namespace WELRATRA
             if (base.IsOpen)
             {
                 uint num = 0;
-                GetRegister(3, ref num);
+                if (!GetRegister(3, ref num)) { return "Device info not available"; }
                 // 0x7d0 is 2000, and 0xc is a 12-bit shift, so this is the same date decoding as
                 // the PSU_X variant.
                 int year = ((int)(num >> 0xc) & 15) + 0x7d0;

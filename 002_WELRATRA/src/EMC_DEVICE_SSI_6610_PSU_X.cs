@@ -91,7 +91,7 @@ namespace WELRATRA
             if (IsOpen)
             {
                 uint code = 0;
-                GetRegister(3, ref code);
+                if (!GetRegister(3, ref code)) { return "Device info not available"; }
                 // Register 3 packs the release date in four-bit fields: bits 12-15 hold years
                 // after 2000, bits 8-11 the month, bits 0-7 the day as two decimal digits. For
                 // example, 0x5312 reads as March 12, 2005.
