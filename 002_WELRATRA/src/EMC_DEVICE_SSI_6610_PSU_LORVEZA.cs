@@ -165,7 +165,7 @@ namespace WELRATRA
             // if there is some data available categorize it            
 
             int response_len =  CheckAutoResponse(myAutoQueue);
-            if (response_len > 0)
+            if (response_len != 0)
             {
                 switch (response_len)
                 {
@@ -184,9 +184,6 @@ namespace WELRATRA
                         data |= ((UInt32)(byte)data_in) << 8;
                         VRMS = PMBUS16_2_DOUBLE(data);
 
-                        // Checksum
-                        buf += string.Format("{0:X2}", (data_in = (myAutoQueue.Dequeue())));
-
                         // LSB
                         buf += string.Format("{0:X2}", (data_in = (myAutoQueue.Dequeue())));
                         data = (UInt32)((byte)data_in);
@@ -196,9 +193,6 @@ namespace WELRATRA
                         data |= ((UInt32)(byte)data_in) << 8;
                         IRMS =PMBUS16_2_DOUBLE(data);
 
-                        // Checksum
-                        buf += string.Format("{0:X2}", (data_in = (myAutoQueue.Dequeue())));
-
                         // LSB
                         buf += string.Format("{0:X2}", (data_in = (myAutoQueue.Dequeue())));
                         data = (UInt32)((byte)data_in);
@@ -207,9 +201,6 @@ namespace WELRATRA
                         buf += string.Format("{0:X2}", (data_in = (myAutoQueue.Dequeue())));
                         data |= ((UInt32)(byte)data_in) << 8;
                         ActivePower = PMBUS16_2_DOUBLE(data);
-
-                        // Checksum
-                        buf += string.Format("{0:X2}", (data_in = (myAutoQueue.Dequeue())));
 
 
 
@@ -239,7 +230,7 @@ namespace WELRATRA
                         // lost data just receover in hex.
                     default:                                               
 
-                        for (int i = 0; i < response_len; i++)
+                        for (int i = 0; i < Math.Abs(response_len); i++)
                         {
                             buf += string.Format("{0:X2}", myAutoQueue.Dequeue());
                         }
