@@ -213,6 +213,8 @@ namespace WELRATRA
         public virtual void OpenOutputFile(string filename)
         {
             // open the logging stream
+            if (myStream != null)
+                myStream.Close();
             myStream = new System.IO.StreamWriter(filename);
             myStream.AutoFlush = true;
             if (myStream != null)
@@ -251,6 +253,8 @@ namespace WELRATRA
         public virtual void OpenScriptFile(string filename)
         {
             // open the logging stream
+            if (myStream != null)
+                myStream.Close();
             myStream = new System.IO.StreamWriter(filename);
             myStream.AutoFlush = true;
             myStream_is_a_script = true;
@@ -331,7 +335,7 @@ namespace WELRATRA
             try
             {
                 if (myStream != null)            // log the command to the output file
-                    myStream.Write(myID + String.Format(".SendString({0});\n", cmd));
+                    myStream.Write(myID + String.Format(".SendString(@\"{0}\");\n", cmd.Replace("\"", "\"\"")));
 
                 if (myConnection != null && myConnection.IsOpen)
                 {
@@ -353,7 +357,7 @@ namespace WELRATRA
             try
             {
                 if (myStream != null)            // log the command to the output file
-                    myStream.Write(myID + String.Format(".SendCommandNoResponse({0});\n", cmd));
+                    myStream.Write(myID + String.Format(".SendCommandNoResponse(@\"{0}\");\n", cmd.Replace("\"", "\"\"")));
 
                 if (myConnection != null && myConnection.IsOpen)
                 {
@@ -392,7 +396,7 @@ namespace WELRATRA
             try
             {
                 if (myStream != null)            // log the command to the output file
-                    myStream.Write(myID + String.Format(".SendCommandGetResponse({0});\n", cmd));
+                    myStream.Write(myID + String.Format(".SendCommandGetResponse(@\"{0}\");\n", cmd.Replace("\"", "\"\"")));
 
                 if (myConnection != null && myConnection.IsOpen)
                 {
@@ -483,11 +487,17 @@ namespace WELRATRA
                         {
                             // If the response was received, make sure it's correct
                             string[] fields = response_string.Split('\n');
+                            if (fields.Length < 2)
+                            {
+                                rslt = false;
+                                break;
+                            }
                             fields[0] = fields[0].Trim();
                             fields[1] = fields[1].Trim();
                             if (fields[0] != cmd_code)
                             {
                                 rslt = false;
+                                break;
                             }
 
                             try
@@ -608,11 +618,17 @@ namespace WELRATRA
                         {
                             // If the response was received, make sure it's correct
                             string[] fields = response_string.Split('\n');
+                            if (fields.Length < 2)
+                            {
+                                rslt = false;
+                                break;
+                            }
                             fields[0] = fields[0].Trim();
                             fields[1] = fields[1].Trim();
                             if (fields[0] != cmd_code)
                             {
                                 rslt = false;
+                                break;
                             }
 
                             try
@@ -711,6 +727,10 @@ namespace WELRATRA
                             if (response[lcv] == '>')
                             {
                                 string[] fields = response.Split('\n');
+                                if (fields.Length < 2)
+                                {
+                                    return false;
+                                }
                                 fields[1] = fields[1].Trim();
                                 if (fields[1] == "+-1")
                                 {
@@ -812,6 +832,10 @@ namespace WELRATRA
                             if (response[lcv] == '>')
                             {
                                 string[] fields = response.Split('\n');
+                                if (fields.Length < 2)
+                                {
+                                    return false;
+                                }
                                 fields[1] = fields[1].Trim();
                                 if (fields[1] == "+-1")
                                 {
@@ -837,7 +861,7 @@ namespace WELRATRA
         public virtual bool SetCE(int address, double data)
         {
             bool rslt = false;
-            String cmd_code = String.Format("]{0,0:X0}=+{1:0.###}", address, data) + myEOL;
+            String cmd_code = String.Format((data < 0.0f) ? "]{0,0:X0}={1:0.###}" : "]{0,0:X0}=+{1:0.###}", address, data) + myEOL;
             string response = "";
             try
             {
