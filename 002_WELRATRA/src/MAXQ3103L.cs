@@ -135,7 +135,7 @@ namespace WELRATRA
         {
             if (myStream != null)
             {
-                myStream.Write(myID + String.Format(".Connect(\"{0}\",{1})\n", PortName, Baud));
+                myStream.Write(myID + String.Format(".Connect(\"{0}\",{1});\n", PortName, Baud));
             }
 
             // default
@@ -156,7 +156,7 @@ namespace WELRATRA
         {
             if (myStream != null)
             {
-                myStream.Write(myID + String.Format(".Connect(\"{0}\")\n", PortName));
+                myStream.Write(myID + String.Format(".Connect(\"{0}\");\n", PortName));
             }
 
             // default
@@ -177,7 +177,7 @@ namespace WELRATRA
         {
             if (myStream != null)
             {
-                myStream.Write(myID + String.Format(".Connect({0})\n", Baud));
+                myStream.Write(myID + String.Format(".Connect({0});\n", Baud));
             }
 
             // default
@@ -198,7 +198,7 @@ namespace WELRATRA
         {
             if (myStream != null)
             {
-                myStream.Write(myID + ".Connect()\n");
+                myStream.Write(myID + ".Connect();\n");
             }
 
             // default
@@ -219,7 +219,7 @@ namespace WELRATRA
         {
             if (myStream != null)
             {
-                myStream.Write(myID + ".Disconnect()\n");
+                myStream.Write(myID + ".Disconnect();\n");
             }
 
             if (myConnection != null)
@@ -280,6 +280,7 @@ namespace WELRATRA
         /// </summary>
         public void OpenOutputFile(string filename)
         {
+            CloseOutputFile();
             myStream = new System.IO.StreamWriter(filename);
             myStream.AutoFlush = true;
             myStream_is_a_script = false;
@@ -330,6 +331,7 @@ namespace WELRATRA
         /// </summary>
         public void OpenScriptFile(string filename)
         {
+            CloseScriptFile();
             myStream = new System.IO.StreamWriter(filename);
             myStream.AutoFlush = true;
             myStream_is_a_script = true;
@@ -387,7 +389,7 @@ namespace WELRATRA
         {
             if (myStream != null)
             {
-                myStream.Write(myID + ".Show()\n");
+                myStream.Write(myID + ".Show();\n");
             }
 
             if (myForm == null)
@@ -407,7 +409,7 @@ namespace WELRATRA
         {
             if (myStream != null)
             {
-                myStream.Write(myID + ".ShowDialog()\n");
+                myStream.Write(myID + ".ShowDialog();\n");
             }
 
             if (myForm == null)
@@ -427,7 +429,7 @@ namespace WELRATRA
         {
             if (myStream != null)
             {
-                myStream.Write(myID + ".Hide()\n");
+                myStream.Write(myID + ".Hide();\n");
             }
 
             if (myForm != null)
