@@ -113,6 +113,7 @@ namespace WELRATRA
 
 		public void OpenOutputFile(string filename)
 		{
+			CloseOutputFile();
 			myStream = new StreamWriter(filename);
 			myStream.AutoFlush = true;
 			myStream_is_a_script = false;
@@ -153,6 +154,7 @@ namespace WELRATRA
 
 		public void OpenScriptFile(string filename)
 		{
+			CloseScriptFile();
 			myStream = new StreamWriter(filename);
 			myStream.AutoFlush = true;
 			myStream_is_a_script = true;
