@@ -132,12 +132,19 @@ namespace WELRATRA
                         {
                             answers = resultString.Split('\n');
 
+                            if (answers.Length < 2)
+                            {
+                                ok = false;
+                                break;
+                            }
+
                             answers[0] = answers[0].Trim();
                             answers[1] = answers[1].Trim();
 
                             if (answers[0] != tx_rx)
                             {
                                 ok = false;
+                                break;
                             }
 
                             try
@@ -153,6 +160,11 @@ namespace WELRATRA
                                 break;
                             }
                         }
+                    }
+
+                    if (i >= 255)
+                    {
+                        ok = false;
                     }
                 }
 
