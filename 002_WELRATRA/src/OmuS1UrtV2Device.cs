@@ -45,25 +45,25 @@ namespace WELRATRA
             EQ_ADDR[2] = 40;
             ES_ADDR[2] = 40;
 
-            V_ADDR[2] = 70;
-            I_ADDR[2] = 74;
-            P_ADDR[2] = 71;
-            Q_ADDR[2] = 75;
-            S_ADDR[2] = 76;
-            PF_ADDR[2] = 77;
-            EP_ADDR[2] = 72;
-            EQ_ADDR[2] = 72;
-            ES_ADDR[2] = 72;
+            V_ADDR[3] = 70;
+            I_ADDR[3] = 74;
+            P_ADDR[3] = 71;
+            Q_ADDR[3] = 75;
+            S_ADDR[3] = 76;
+            PF_ADDR[3] = 77;
+            EP_ADDR[3] = 72;
+            EQ_ADDR[3] = 72;
+            ES_ADDR[3] = 72;
 
-            V_ADDR[3] = 102;
-            I_ADDR[3] = 106;
-            P_ADDR[3] = 103;
-            Q_ADDR[3] = 107;
-            S_ADDR[3] = 108;
-            PF_ADDR[3] = 109;
-            EP_ADDR[3] = 104;
-            EQ_ADDR[3] = 104;
-            ES_ADDR[3] = 104;
+            V_ADDR[4] = 102;
+            I_ADDR[4] = 106;
+            P_ADDR[4] = 103;
+            Q_ADDR[4] = 107;
+            S_ADDR[4] = 108;
+            PF_ADDR[4] = 109;
+            EP_ADDR[4] = 104;
+            EQ_ADDR[4] = 104;
+            ES_ADDR[4] = 104;
         }
 
         protected override void InitializeCommon()
