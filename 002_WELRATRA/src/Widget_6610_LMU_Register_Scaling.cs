@@ -255,7 +255,7 @@ namespace WELRATRA {
                     double data = Convert.ToDouble(textBoxGetScaled.Text);
                     double scale_factor = GetScale();
                     Int32 i_data = (Int32)(data / scale_factor);
-                    UInt32 u_data = (UInt32)(data / scale_factor);
+                    UInt32 u_data = (UInt32)(i_data & 0xFFFFFF);
                     textBoxScale.Text     = String.Format("{0:#.####E+0}", scale_factor);
                     hextBoxGetU24.Text    = String.Format("0x{0,6:X6}",  u_data);
                     textBoxGetU24.Text    = String.Format("{0}",         u_data);
