@@ -108,7 +108,7 @@ namespace WELRATRA
         private void SetAThres()
         {
             UInt32 value = 0;
-            value = (UInt32)(Convert.ToDouble(textBoxAThres.Text) / myDevice.GetVSCALE());
+            value = (UInt32)Math.Round(Convert.ToDouble(textBoxAThres.Text) / myDevice.GetVSCALE());
             myDevice.SetRegister(336, value);
         }
         private void SetASamples()
@@ -144,7 +144,7 @@ namespace WELRATRA
         private void SetBThres()
         {
             UInt32 value = 0;
-            value = (UInt32)(Convert.ToDouble(textBoxBThres.Text) / myDevice.GetVSCALE());
+            value = (UInt32)Math.Round(Convert.ToDouble(textBoxBThres.Text) / myDevice.GetVSCALE());
             myDevice.SetRegister(345, value);
         }
         private void SetBSamples()

@@ -130,7 +130,7 @@ namespace WELRATRA
         {
             UInt32 Reg = 0;
 
-            Reg = (UInt32)(Convert.ToDouble(this.textBoxRMSPosThr.Text) / myDevice.GetVSCALE());
+            Reg = (UInt32)Math.Round(Convert.ToDouble(this.textBoxRMSPosThr.Text) / myDevice.GetVSCALE());
 
             myDevice.SetRegister(354, Reg);
         }
@@ -161,7 +161,7 @@ namespace WELRATRA
         {
             UInt32 Reg = 0;
 
-            Reg = (UInt32)(Convert.ToDouble(this.textBoxRMSNegThr.Text) / myDevice.GetVSCALE());
+            Reg = (UInt32)Math.Round(Convert.ToDouble(this.textBoxRMSNegThr.Text) / myDevice.GetVSCALE());
 
             myDevice.SetRegister(360, Reg);
         }
@@ -192,7 +192,7 @@ namespace WELRATRA
         {
             UInt32 Reg = 0;
 
-            Reg = (UInt32)(Convert.ToDouble(this.textBoxRMSHalfThr.Text) / myDevice.GetVSCALE());
+            Reg = (UInt32)Math.Round(Convert.ToDouble(this.textBoxRMSHalfThr.Text) / myDevice.GetVSCALE());
 
             myDevice.SetRegister(366, Reg);
         }

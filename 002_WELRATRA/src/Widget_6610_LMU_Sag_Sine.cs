@@ -49,7 +49,7 @@ namespace WELRATRA
         private void SetPk()
         {
             uint val = 0;
-            val = (uint)(Convert.ToDouble(textBoxPk.Text) / myDevice.GetVSCALE());
+            val = (uint)Math.Round(Convert.ToDouble(textBoxPk.Text) / myDevice.GetVSCALE());
             myDevice.SetRegister(372, val);
         }
 
@@ -64,7 +64,7 @@ namespace WELRATRA
         private void SetOff()
         {
             uint val = 0;
-            val = (uint)(Convert.ToDouble(textBoxOff.Text) / myDevice.GetVSCALE());
+            val = (uint)Math.Round(Convert.ToDouble(textBoxOff.Text) / myDevice.GetVSCALE());
             myDevice.SetRegister(375, val);
         }
 
@@ -78,7 +78,7 @@ namespace WELRATRA
         private void SetSafe()
         {
             uint val = 0;
-            val = (uint)(Convert.ToDouble(textBoxSafe.Text) / myDevice.GetVSCALE());
+            val = (uint)Math.Round(Convert.ToDouble(textBoxSafe.Text) / myDevice.GetVSCALE());
             myDevice.SetRegister(378, val);
         }
 

@@ -531,7 +531,7 @@ namespace WELRATRA
         {
             uint val;
 
-            try { val = (uint)((Int32)(Convert.ToDouble(textBoxVAVGtarget.Text) / myDevice.GetVSCALE()));
+            try { val = (uint)((Int32)Math.Round(Convert.ToDouble(textBoxVAVGtarget.Text) / myDevice.GetVSCALE()));
                   myDevice.SetRegister(myDevice.VAVGtarget_ADDR, val);
                   }
             catch { }
@@ -541,7 +541,7 @@ namespace WELRATRA
         {
             uint val;
 
-            try { val = (uint)((Int32)(Convert.ToDouble(textBoxIAVGtarget.Text) / myDevice.GetISCALE()));
+            try { val = (uint)((Int32)Math.Round(Convert.ToDouble(textBoxIAVGtarget.Text) / myDevice.GetISCALE()));
                   myDevice.SetRegister(myDevice.IAVGtarget_ADDR, val);
                  }
             catch { }
@@ -554,7 +554,7 @@ namespace WELRATRA
 
             try
             {
-                val = (uint)(Convert.ToDouble(textBoxVRMStarget.Text) / myDevice.GetVSCALE());
+                val = (uint)Math.Round(Convert.ToDouble(textBoxVRMStarget.Text) / myDevice.GetVSCALE());
                 myDevice.SetRegister(myDevice.VRMStarget_ADDR, val);
             }
             catch { }
@@ -566,7 +566,7 @@ namespace WELRATRA
 
             try
             {
-                val = (uint)(Convert.ToDouble(textBoxIRMStarget.Text) / myDevice.GetISCALE());
+                val = (uint)Math.Round(Convert.ToDouble(textBoxIRMStarget.Text) / myDevice.GetISCALE());
                 myDevice.SetRegister(myDevice.IRMStarget_ADDR, val);
             }
             catch { }
@@ -577,7 +577,7 @@ namespace WELRATRA
         {
             uint val;
 
-            try { val = (uint)((Int32)(Convert.ToDouble(textBoxPtarget.Text) / myDevice.GetPSCALE()));
+            try { val = (uint)((Int32)Math.Round(Convert.ToDouble(textBoxPtarget.Text) / myDevice.GetPSCALE()));
             myDevice.SetRegister(myDevice.Ptarget_ADDR, val);
                 }
             catch { }
@@ -588,7 +588,7 @@ namespace WELRATRA
             uint val;
             try
             {
-                val = (uint)((Int32)(Convert.ToDouble(textBoxCTtarget.Text) / myDevice.GetTSCALE()));
+                val = (uint)((Int32)Math.Round(Convert.ToDouble(textBoxCTtarget.Text) / myDevice.GetTSCALE()));
                 myDevice.SetRegister(myDevice.CTtarget_ADDR, val);
             }
             catch
@@ -601,7 +601,7 @@ namespace WELRATRA
             uint val;
             try
             {
-                val = (uint)((Int32)(Convert.ToDouble(textBoxXTtarget.Text) / myDevice.GetTSCALE()));
+                val = (uint)((Int32)Math.Round(Convert.ToDouble(textBoxXTtarget.Text) / myDevice.GetTSCALE()));
                 myDevice.SetRegister(myDevice.XTtarget_ADDR, val);
             }
             catch

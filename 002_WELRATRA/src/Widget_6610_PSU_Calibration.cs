@@ -431,7 +431,7 @@ namespace WELRATRA
 
         void SetVTarget()
         {
-            volt_reg = (uint)(Convert.ToDouble(textBoxVoltage.Text) / myDevice.GetVSCALE());
+            volt_reg = (uint)Math.Round(Convert.ToDouble(textBoxVoltage.Text) / myDevice.GetVSCALE());
             myDevice.SetRegister(78 * myDevice.WordSize, volt_reg);
         }
 
@@ -443,7 +443,7 @@ namespace WELRATRA
 
         void SetITarget()
         {
-            curr_reg = (uint)(Convert.ToDouble(textBoxCurrent.Text) / myDevice.GetISCALE());
+            curr_reg = (uint)Math.Round(Convert.ToDouble(textBoxCurrent.Text) / myDevice.GetISCALE());
             myDevice.SetRegister(77 * myDevice.WordSize, curr_reg);
         }
 
@@ -456,13 +456,13 @@ namespace WELRATRA
 
         void SetPTarget()
         {
-            int reg = (int)(Convert.ToDouble(textBoxPower.Text) / myDevice.GetPSCALE());
+            int reg = (int)Math.Round(Convert.ToDouble(textBoxPower.Text) / myDevice.GetPSCALE());
             myDevice.SetRegister(69 * myDevice.WordSize, (uint)reg);
         }
 
         void SetTempTarget()
         {
-            temp_reg = (uint)(Convert.ToDouble(textBoxTemp.Text) / myDevice.GetTSCALE());
+            temp_reg = (uint)Math.Round(Convert.ToDouble(textBoxTemp.Text) / myDevice.GetTSCALE());
             myDevice.SetRegister(6 * myDevice.WordSize, temp_reg);
         }
 

@@ -141,7 +141,7 @@ namespace WELRATRA{
         {
             uint value = 0;
 
-            value = (uint)((Convert.ToDouble(textBoxRMSPosThr.Text)) / myDevice.GetVSCALE());
+            value = (uint)Math.Round((Convert.ToDouble(textBoxRMSPosThr.Text)) / myDevice.GetVSCALE());
             myDevice.SetRegister(354, value);
         }
 
@@ -169,7 +169,7 @@ namespace WELRATRA{
         private void SetNegThres()
         {
             uint value = 0;
-            value = (uint)((Convert.ToDouble(textBoxRMSNegThr.Text)) / myDevice.GetVSCALE());
+            value = (uint)Math.Round((Convert.ToDouble(textBoxRMSNegThr.Text)) / myDevice.GetVSCALE());
             myDevice.SetRegister(360, value);
         }
 
@@ -197,7 +197,7 @@ namespace WELRATRA{
         private void SetHalfThres()
         {
             uint value = 0;
-            value = (uint)((Convert.ToDouble(textBoxRMSHalfThr.Text)) / myDevice.GetVSCALE());
+            value = (uint)Math.Round((Convert.ToDouble(textBoxRMSHalfThr.Text)) / myDevice.GetVSCALE());
             myDevice.SetRegister(366, value);
         }
 
