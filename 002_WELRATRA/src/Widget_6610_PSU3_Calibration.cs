@@ -244,6 +244,8 @@ namespace WELRATRA
                 }
                 catch
                 {
+                    textBoxResponse.Text = DateTime.Now + "    :Error!";
+                    GetControl();
                 }
 
 
@@ -534,7 +536,7 @@ namespace WELRATRA
             try { val = (uint)((Int32)Math.Round(Convert.ToDouble(textBoxVAVGtarget.Text) / myDevice.GetVSCALE()));
                   myDevice.SetRegister(myDevice.VAVGtarget_ADDR, val);
                   }
-            catch { }
+            catch { textBoxResponse.Text = DateTime.Now + "    :Error!"; }
          }
 
         private void SetIAVGTarget()
@@ -544,7 +546,7 @@ namespace WELRATRA
             try { val = (uint)((Int32)Math.Round(Convert.ToDouble(textBoxIAVGtarget.Text) / myDevice.GetISCALE()));
                   myDevice.SetRegister(myDevice.IAVGtarget_ADDR, val);
                  }
-            catch { }
+            catch { textBoxResponse.Text = DateTime.Now + "    :Error!"; }
 }
 
 
@@ -557,7 +559,7 @@ namespace WELRATRA
                 val = (uint)Math.Round(Convert.ToDouble(textBoxVRMStarget.Text) / myDevice.GetVSCALE());
                 myDevice.SetRegister(myDevice.VRMStarget_ADDR, val);
             }
-            catch { }
+            catch { textBoxResponse.Text = DateTime.Now + "    :Error!"; }
         }
 
         private void SetIRMSTarget()
@@ -569,7 +571,7 @@ namespace WELRATRA
                 val = (uint)Math.Round(Convert.ToDouble(textBoxIRMStarget.Text) / myDevice.GetISCALE());
                 myDevice.SetRegister(myDevice.IRMStarget_ADDR, val);
             }
-            catch { }
+            catch { textBoxResponse.Text = DateTime.Now + "    :Error!"; }
 
         }
 
@@ -580,7 +582,7 @@ namespace WELRATRA
             try { val = (uint)((Int32)Math.Round(Convert.ToDouble(textBoxPtarget.Text) / myDevice.GetPSCALE()));
             myDevice.SetRegister(myDevice.Ptarget_ADDR, val);
                 }
-            catch { }
+            catch { textBoxResponse.Text = DateTime.Now + "    :Error!"; }
 }
 
         private void SetCTTarget()
@@ -592,7 +594,7 @@ namespace WELRATRA
                 myDevice.SetRegister(myDevice.CTtarget_ADDR, val);
             }
             catch
-            { }
+            { textBoxResponse.Text = DateTime.Now + "    :Error!"; }
 
         }
 
