@@ -8,6 +8,7 @@ namespace WELRATRA
         int addr = 0x06;
 
         private UInt32 udata;
+        private bool updatingBoxes = false;
         private System.ComponentModel.IContainer components = null;
         private GroupBox groupBox1;
         private CheckBox checkBoxarrst;
@@ -190,6 +191,8 @@ namespace WELRATRA
 
         public void CheckBoxUpdates(UInt32 ldata)
         {
+            updatingBoxes = true;
+            try {
             if ((ldata & 0x00000001) != 0)
             {
                 checkBoxhpfv.Checked = true; checkBoxhpfv.Text = "Voltage HPF ON";
@@ -399,10 +402,13 @@ namespace WELRATRA
             {
                 checkBox23.Checked = false; checkBox23.Text = "0";
             }
+            } finally { updatingBoxes = false; }
         }
 
         public UInt32 CheckBoxChange()
         {
+            if (updatingBoxes)
+                return udata;
             udata = 0;
 
             if (checkBoxhpfv.Checked == true)
@@ -527,10 +533,14 @@ namespace WELRATRA
 
             if (myDevice != null)
             {
-                myDevice.SetRegister(addr, udata);
-                hextBoxGetCommand.Text = String.Format("0x{0,8:X8}", udata);
-                textBoxGetCommand.Text = String.Format("{0}", udata);
-                CheckBoxUpdates(udata);
+                if (myDevice.SetRegister(addr, udata) == true)
+                {
+                    hextBoxGetCommand.Text = String.Format("0x{0,8:X8}", udata);
+                    textBoxGetCommand.Text = String.Format("{0}", udata);
+                    CheckBoxUpdates(udata);
+                }
+                else
+                    textBoxResponse.Text = "Write Failed";
             }
             return udata;
         }
