@@ -432,6 +432,7 @@ namespace WELRATRA
                     }
                     catch
                     {
+                        this.textBoxResponse.Text = DateTime.Now + "    :Set PSHIFT Error!";
                     }
                 }
             }
@@ -489,6 +490,7 @@ namespace WELRATRA
                     }
                     catch
                     {
+                        this.textBoxResponse.Text = DateTime.Now + "    :Set ISHIFT Error!";
                     }
                 }
             }
