@@ -45,16 +45,19 @@ namespace WELRATRA
 
             if (myDevice != null)
             {
+                double iscale = myDevice.GetISCALE();
+                double pscale = myDevice.GetPSCALE();
+
                 textBoxFSV.Text = string.Format("{0}", myDevice.GetVSCALE() * 0x800000);
                 textBoxVoltageRatio.Text = string.Format("{0}", myDevice.GetVSCALE() * 0x800000 / 0.25);
 
-                textBoxFSI.Text = string.Format("{0}", myDevice.GetISCALE() * 0x800000);
+                textBoxFSI.Text = string.Format("{0}", iscale * 0x800000);
                 textBoxCurrentRatio.Text = string.Format("{0}", 1);
                 checkBoxI.Checked = true;
                 UpdateCurrentResistor();
 
                 checkBoxP.Checked = false;
-                textBoxFSP.Text = string.Format("{0}", myDevice.GetPSCALE() * 0x800000);
+                textBoxFSP.Text = string.Format("{0}", pscale * 0x800000);
             }
         }     
         
@@ -98,7 +101,6 @@ namespace WELRATRA
             }
             catch
             {
-                textBoxCurrentRatio.Text = "NA";
             }
 
             try
