@@ -42,6 +42,11 @@ namespace WELRATRA
 
         private void buttonLoad_Click(object sender, EventArgs e)
         {
+            if (backgroundWorker1.IsBusy)
+            {
+                return;
+            }
+
             labelStatus.Text = "";
             this.Refresh();
 
@@ -133,6 +138,11 @@ namespace WELRATRA
                 catch
                 {
                     myDevice.response_delay_max = 1000;
+                    e.Cancel = true;
+                }
+                finally
+                {
+                    sr.Close();
                 }
             }
         }
