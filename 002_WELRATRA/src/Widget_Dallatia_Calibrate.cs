@@ -475,8 +475,10 @@ namespace WELRATRA
 
         private void buttonSetTemp_Click(object sender, EventArgs e)
         {
+            string previousText = this.textBoxTemp.Text;
             this.SetTempTarget();
-            this.GetTempTarget();
+            if(this.textBoxTemp.Text == previousText)
+                this.GetTempTarget();
         }
 
         private void buttonGetTemp_Click(object sender, EventArgs e)
@@ -486,8 +488,10 @@ namespace WELRATRA
 
         private void buttonSetVoltage_Click(object sender, EventArgs e)
         {
+            string previousText = this.textBoxVoltage.Text;
             this.SetVTarget();
-            this.GetVTarget();
+            if(this.textBoxVoltage.Text == previousText)
+                this.GetVTarget();
         }
 
         private void buttonGetVoltage_Click(object sender, EventArgs e)
@@ -497,8 +501,10 @@ namespace WELRATRA
 
         private void buttonSetCurrent_Click(object sender, EventArgs e)
         {
+            string previousText = this.textBoxCurrent.Text;
             this.SetITarget();
-            this.GetITarget();
+            if(this.textBoxCurrent.Text == previousText)
+                this.GetITarget();
         }
 
         private void buttonGetCurrent_Click(object sender, EventArgs e)
@@ -508,8 +514,10 @@ namespace WELRATRA
 
         private void buttonSetPhase_Click(object sender, EventArgs e)
         {
+            string previousText = this.textBoxPhase.Text;
             this.SetPhaseTarget();
-            this.GetPhaseTarget();
+            if(this.textBoxPhase.Text == previousText)
+                this.GetPhaseTarget();
         }
 
         private void buttonGetPhase_Click(object sender, EventArgs e)
