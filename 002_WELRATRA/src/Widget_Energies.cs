@@ -52,6 +52,7 @@ namespace WELRATRA
           {
             this.Controls.Remove(this.myMeasurements[i]);
           }
+          this.myMeasurements[i].Dispose();
           myMeasurements[i] = null;
         }
       }
@@ -116,7 +117,7 @@ namespace WELRATRA
           this.myMeasurements[0].TabIndex = 0;
           this.Controls.Add(this.myMeasurements[0]);
 
-          this.Size = new System.Drawing.Size(25 + (this.myMeasurements[0].Size.Width + 5) * this.myDevice.num_of_measurements, this.myMeasurements[0].Size.Height + 35);
+          this.Size = new System.Drawing.Size(25 + (this.myMeasurements[0].Size.Width + 5), this.myMeasurements[0].Size.Height + 35);
 
           this.buttonMeasure.Hide();
 
@@ -170,6 +171,11 @@ namespace WELRATRA
       }
     }
 
+    private void buttonMeasure_Click(object sender, EventArgs e)
+    {
+      this.Measure();
+    }
+
     protected override void Dispose(bool disposing)
     {
       if (disposing && (this.components != null))
@@ -200,6 +206,7 @@ namespace WELRATRA
       this.buttonMeasure.TabIndex = 142;
       this.buttonMeasure.Text = "Update All";
       this.buttonMeasure.UseVisualStyleBackColor = true;
+      this.buttonMeasure.Click += new System.EventHandler(this.buttonMeasure_Click);
       // 
       // comboBoxMeasurementSelect
       // 

@@ -378,7 +378,7 @@ namespace Bench.Tests
         [Fact]
         public void Psu3ShowsItsMeasurementsAndBlkDecodesItsReports()
         {
-            using (Cable cable = new Cable("ssi.py", 117, "--targets", "1,2", "--values", Cable.Values("57 03840C", "53 0009C4"),
+            using (Cable cable = new Cable("ssi.py", 117, "--targets", "1,2", "--values", Cable.Values("57 03840C", "53 0009C4", "75 000064", "11 000001"),
                 "--auto-words", "53,53,57,57,57,57,57,57,57"))
             {
                 EMC_DEVICE_SSI_6610_PSU3 psu3 = new EMC_DEVICE_SSI_6610_PSU3();
@@ -386,6 +386,10 @@ namespace Bench.Tests
                 Control measurement = Dialogs.Tab(form, "Measurement");
                 Dialogs.Click(measurement, "buttonMeasure");
                 Assert.Equal("230.412", Dialogs.Text(measurement, "textBoxGetV"));
+                Control energy = Dialogs.Tab(form, "Energy");
+                Dialogs.Click(energy, "buttonMeasure");
+                Assert.Equal(string.Format("{0}", psu3.GetEPP(0)), Dialogs.Text(energy, "textBoxGetEPP"));
+                Assert.NotEqual("0", Dialogs.Text(energy, "textBoxGetEPP"));
                 Dialogs.Connection(form, 1);
                 form.Close();
 
