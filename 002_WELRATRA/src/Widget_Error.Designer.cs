@@ -47,7 +47,7 @@ namespace WELRATRA
             // dateTimePicker1
             // 
             this.dateTimePicker1.Checked = false;
-            this.dateTimePicker1.CustomFormat = "MMMM dd, yyyy HH:MM:ss";
+            this.dateTimePicker1.CustomFormat = "MMMM dd, yyyy HH:mm:ss";
             this.dateTimePicker1.Enabled = false;
             this.dateTimePicker1.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dateTimePicker1.Location = new System.Drawing.Point(84, 6);
