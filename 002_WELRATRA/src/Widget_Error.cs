@@ -33,13 +33,13 @@ namespace WELRATRA
             textBoxErrorText.Text = myDevice.GetErrorText();
             Exception e;
             e = myDevice.GetErrorExc();
-            // With no exception, textBoxErrorExc keeps whatever it showed before.
+            // With no exception, textBoxErrorExc is left empty.
+            textBoxErrorExc.Text = "";
             if(e != null)
             {
-                textBoxErrorExc.Text = "";
-                textBoxErrorExc.Text += "SOURCE: " + e.Source.ToString()+"\n";
-                textBoxErrorExc.Text += "MESSAGE: " + e.Message + "\n";
-                textBoxErrorExc.Text += "STACK: " + e.StackTrace + "\n";
+                textBoxErrorExc.Text += "SOURCE: " + e.Source.ToString()+"\r\n";
+                textBoxErrorExc.Text += "MESSAGE: " + e.Message + "\r\n";
+                textBoxErrorExc.Text += "STACK: " + e.StackTrace + "\r\n";
             }
         }
 
