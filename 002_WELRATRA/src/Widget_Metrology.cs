@@ -38,15 +38,38 @@ namespace WELRATRA
                 this.buttonGetPH.Enabled = myDevice.SupportsGetPH((int)this.numericUpDownPhase.Value);
                 this.buttonGetCF.Enabled = myDevice.SupportsGetCF((int)this.numericUpDownPhase.Value);
                 this.buttonGetPF.Enabled = myDevice.SupportsGetPF((int)this.numericUpDownPhase.Value);
+                this.buttonGetAll.Enabled = true;
             }
             else
             {
                 this.numericUpDownPhase.Maximum = 0;
+                this.buttonGetV.Enabled = false;
+                this.buttonGetI.Enabled = false;
+                this.buttonGetP.Enabled = false;
+                this.buttonGetQ.Enabled = false;
+                this.buttonGetS.Enabled = false;
+                this.buttonGetLF.Enabled = false;
+                this.buttonGetPH.Enabled = false;
+                this.buttonGetCF.Enabled = false;
+                this.buttonGetPF.Enabled = false;
+                this.buttonGetAll.Enabled = false;
             }
         }
 
         private void numericUpDownPhase_ValueChanged(object sender, EventArgs e)
         {
+            if (myDevice != null)
+            {
+                this.buttonGetV.Enabled = myDevice.SupportsGetV((int)this.numericUpDownPhase.Value);
+                this.buttonGetI.Enabled = myDevice.SupportsGetI((int)this.numericUpDownPhase.Value);
+                this.buttonGetP.Enabled = myDevice.SupportsGetP((int)this.numericUpDownPhase.Value);
+                this.buttonGetQ.Enabled = myDevice.SupportsGetQ((int)this.numericUpDownPhase.Value);
+                this.buttonGetS.Enabled = myDevice.SupportsGetS((int)this.numericUpDownPhase.Value);
+                this.buttonGetLF.Enabled = myDevice.SupportsGetLF((int)this.numericUpDownPhase.Value);
+                this.buttonGetPH.Enabled = myDevice.SupportsGetPH((int)this.numericUpDownPhase.Value);
+                this.buttonGetCF.Enabled = myDevice.SupportsGetCF((int)this.numericUpDownPhase.Value);
+                this.buttonGetPF.Enabled = myDevice.SupportsGetPF((int)this.numericUpDownPhase.Value);
+            }
         }
 
         private void buttonGetLF_Click(object sender, EventArgs e)
