@@ -46,6 +46,7 @@ namespace WELRATRA {
                 for (int i = 0; i < myMeasurements.Length; i++) {
                     if (Controls.Contains(myMeasurements[i])) {
                         Controls.Remove(myMeasurements[i]);
+                        myMeasurements[i].Dispose();
                     }
                     myMeasurements[i] = null;
                 }
