@@ -73,7 +73,7 @@ namespace WELRATRA
                 {
                     buttonAutoReportingOn.Enabled = ((EMC_DEVICE_SAI)myDevice).supports_auto_reporting;
                     buttonAutoReportingOff.Enabled = ((EMC_DEVICE_SAI)myDevice).supports_auto_reporting;
-                    buttonBootLoader.Enabled = ((EMC_DEVICE_SAI)myDevice).supports_bootloader;
+                    buttonBootLoader.Enabled = ((EMC_DEVICE_SAI)myDevice).supports_bootloader && checkBoxBootLoaderWarning.Checked;
                 }
                 else
                 {

@@ -106,6 +106,8 @@ namespace Bench.Tests
 
                 Assert.Contains("TX:0xA5 64 00 F7", device.ReadExistingMonitor().Replace("\r\n", ""));
 
+                Assert.False(sai.Controls.Find("buttonBootLoader", true)[0].Enabled);
+                ((CheckBox)sai.Controls.Find("checkBoxBootLoaderWarning", true)[0]).Checked = true;
                 Dialogs.Click(sai, "buttonBootLoader");
                 Assert.Equal("OK", Dialogs.Text(sai, "textBoxResponse"));
                 Assert.False(device.SendHexRecord(":0100000001FF"));
