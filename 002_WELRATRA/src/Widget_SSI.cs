@@ -121,10 +121,10 @@ namespace WELRATRA
 		{
 			// clear response
 			textBoxResponse.Text = "";
-			// Requires myDevice to be an EMC_DEVICE_SSI; this cast has no try block around it.
+			// Requires myDevice to be an EMC_DEVICE_SSI; any other device reports FAIL.
 			textBoxResponse.Refresh();
 			// do it
-			if (((EMC_DEVICE_SSI)myDevice).DisconnectTarget())
+			if (myDevice is EMC_DEVICE_SSI && ((EMC_DEVICE_SSI)myDevice).DisconnectTarget())
 			{
 				// set response
 				textBoxResponse.Text = string.Format("PASS: Device De-Selected");
@@ -170,7 +170,7 @@ namespace WELRATRA
 			textBoxResponse.Text = "";
 			textBoxResponse.Refresh();
 			// deselect anything way out there
-			((EMC_DEVICE_SSI)myDevice).DisconnectTarget();
+			if (myDevice is EMC_DEVICE_SSI) ((EMC_DEVICE_SSI)myDevice).DisconnectTarget();
 
 			// cycle through the first 4 logical device addresses until
 			// we get a response..
