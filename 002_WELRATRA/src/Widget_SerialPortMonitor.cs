@@ -142,6 +142,7 @@ namespace WELRATRA
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && (components != null)) components.Dispose();
+			if (disposing && (myStream != null)) { myStream.Close(); myStream = null; logging = false; }
 			base.Dispose(disposing);
 		}
 		#region Component Designer generated code
