@@ -134,6 +134,7 @@ namespace WELRATRA
 								if (s[0] != request)
 								{
 									success = false;
+									break;
 								}
 							}
 							if (s.GetLength(0) > 1)
@@ -158,6 +159,8 @@ namespace WELRATRA
 							}
 						}
 					}
+					if (response.IndexOf('>') < 0)
+						success = false;
 				}
 				return success;
 			}
