@@ -333,7 +333,7 @@ namespace NORSAVO
 			}
 			// Repeats the command until the read-back matches. There is no retry limit, so an
 			// instrument that never reaches the state blocks this call indefinitely. Read errors
-			// inside the loop are swallowed and the command is resent.
+			// inside the loop are passed to the caller.
 			while(myOutputState != state)//until is verified 
 			{
 				SendCommand(lCom);
@@ -343,6 +343,7 @@ namespace NORSAVO
 				}
 				catch(Exception e)
 				{
+					throw;
 				}
 			}
 		}
@@ -458,6 +459,7 @@ namespace NORSAVO
 				}
 				catch(Exception e)
 				{
+					throw;
 				}
 			}
 		}
@@ -520,6 +522,7 @@ namespace NORSAVO
 				}
 				catch(Exception e)
 				{
+					throw;
 				}
 			}
 		}
@@ -574,8 +577,8 @@ namespace NORSAVO
 		
 		public void SetSourceFrequency(double frequency)
 		{
-			// Formatted with the current culture, unlike the replies, which are parsed as en-US.
-			string lCommand = string.Format("SOUR:FREQ {0}", frequency);
+			// Formatted with the invariant culture, so the decimal point matches the en-US replies.
+			string lCommand = string.Format(System.Globalization.CultureInfo.InvariantCulture, "SOUR:FREQ {0}", frequency);
 			//validate output state
 			bool lStateOutput = GetOutputState();
 			SetOutputState(false);// //0-off
@@ -653,6 +656,7 @@ namespace NORSAVO
 				}
 				catch(Exception e)
 				{
+					throw;
 				}
 			}
 		}
@@ -769,8 +773,8 @@ namespace NORSAVO
 				bool lState = this.GetSourcePhaseVoltageState(phase);
 				bool outputState = this.GetOutputState();
 				this.SetSourcePhaseVoltageState(phase, false);
-				// min and max are formatted with the current culture.
-				string lCom = string.Format("SOUR:PHAS{0}:VOLT:RANG {1},{2}", phase, min, max);
+				// min and max are formatted with the invariant culture.
+				string lCom = string.Format(System.Globalization.CultureInfo.InvariantCulture, "SOUR:PHAS{0}:VOLT:RANG {1},{2}", phase, min, max);
 				SourcePhaseVoltageRangeMin[phase] = min;
 				SourcePhaseVoltageRangeMax[phase] = max;
 				SendCommand(lCom);
@@ -852,7 +856,7 @@ namespace NORSAVO
 				this.SetSourcePhaseVoltageRange(phase, amplitude);
 			}
 			//
-			string lCommand = string.Format("SOUR:PHAS{0}:VOLT:MHAR:HARM{1} {2},{3}", phase, harmonic, amplitude, phase_angle);
+			string lCommand = string.Format(System.Globalization.CultureInfo.InvariantCulture, "SOUR:PHAS{0}:VOLT:MHAR:HARM{1} {2},{3}", phase, harmonic, amplitude, phase_angle);
 			SendCommand(lCommand);
 			//Return voltage previous state
 			this.SetSourcePhaseVoltageState(phase, lCurrentState);
@@ -875,7 +879,7 @@ namespace NORSAVO
 				this.SetSourcePhaseVoltageRange(phase, amplitude);
 			}
 			//
-			string lCommand = string.Format("SOUR:PHAS{0}:VOLT:MHAR:HARM{1}:AMPL {2}", phase, harmonic, amplitude);
+			string lCommand = string.Format(System.Globalization.CultureInfo.InvariantCulture, "SOUR:PHAS{0}:VOLT:MHAR:HARM{1}:AMPL {2}", phase, harmonic, amplitude);
 			SendCommand(lCommand);
 			if(lCurrentState)
 			{
@@ -887,7 +891,7 @@ namespace NORSAVO
 		public void SetSourcePhaseVoltageHarmonicsAngle(int phase, int harmonic, double phase_angle)
 		{
 			string lCommand = 
-				string.Format("SOUR:PHAS{0}:VOLT:MHAR:HARM{1}:PANG {2}", phase, harmonic, phase_angle);
+				string.Format(System.Globalization.CultureInfo.InvariantCulture, "SOUR:PHAS{0}:VOLT:MHAR:HARM{1}:PANG {2}", phase, harmonic, phase_angle);
 			// Only the angle changes, so the phase is not switched off and the range is left
 			// alone.
 			SendCommand(lCommand);
@@ -1015,7 +1019,7 @@ namespace NORSAVO
 				bool lState = this.GetSourcePhaseCurrentState(phase);
 				bool outputState = this.GetOutputState();
 				this.SetSourcePhaseCurrentState(phase, false);
-				string lCom = string.Format("SOUR:PHAS{0}:CURR:RANG {1},{2}", phase, min, max);
+				string lCom = string.Format(System.Globalization.CultureInfo.InvariantCulture, "SOUR:PHAS{0}:CURR:RANG {1},{2}", phase, min, max);
 				SourcePhaseCurrentRangeMin[phase] = min;
 				SourcePhaseCurrentRangeMax[phase] = max;
 				SendCommand(lCom);
@@ -1093,7 +1097,7 @@ namespace NORSAVO
 				this.SetSourcePhaseCurrentRange(phase, amplitude);
 			}
 			//
-			string lCommand = string.Format("SOUR:PHAS{0}:CURR:MHAR:HARM{1} {2},{3}", phase, harmonic, amplitude, phase_angle);
+			string lCommand = string.Format(System.Globalization.CultureInfo.InvariantCulture, "SOUR:PHAS{0}:CURR:MHAR:HARM{1} {2},{3}", phase, harmonic, amplitude, phase_angle);
 			SendCommand(lCommand);
 			//Return current previous state
 			this.SetSourcePhaseCurrentState(phase, lCurrentState);
@@ -1114,7 +1118,7 @@ namespace NORSAVO
 				this.SetSourcePhaseCurrentRange(phase, amplitude);
 			}
 			//
-			string lCommand = string.Format("SOUR:PHAS{0}:CURR:MHAR:HARM{1}:AMPL {2}", phase, harmonic, amplitude);
+			string lCommand = string.Format(System.Globalization.CultureInfo.InvariantCulture, "SOUR:PHAS{0}:CURR:MHAR:HARM{1}:AMPL {2}", phase, harmonic, amplitude);
 			SendCommand(lCommand);
 			// The earlier state is always resent, including when it was off.
 			this.SetSourcePhaseCurrentState(phase, lCurrentState);
@@ -1124,7 +1128,7 @@ namespace NORSAVO
 		public void SetSourcePhaseCurrentHarmonicsAngle(int phase, int harmonic, double phase_angle)
 		{
 			string lCommand = 
-				string.Format("SOUR:PHAS{0}:CURR:MHAR:HARM{1}:PANG {2}", phase, harmonic, phase_angle);
+				string.Format(System.Globalization.CultureInfo.InvariantCulture, "SOUR:PHAS{0}:CURR:MHAR:HARM{1}:PANG {2}", phase, harmonic, phase_angle);
 			SendCommand(lCommand);
 		}
 		//SOUR:PHAS<phase>:CURR:MHAR:HARM<harmonic>:AMPL?
