@@ -104,10 +104,18 @@ namespace NORSAVO
                     CatchException(myException);
                     return;
                 }
-                // Only the read is guarded; a failure here shows in the exception label and leaves
+                // The write is guarded as well; a failure here shows in the exception label and leaves
                 // the output unchanged.
                 curVoltageState = !(curVoltageState);
-                myFluke.SetSourcePhaseVoltageState(1, curVoltageState);
+                try
+                {
+                    myFluke.SetSourcePhaseVoltageState(1, curVoltageState);
+                }
+                catch (Exception myException)
+                {
+                    CatchException(myException);
+                    return;
+                }
                 if (curVoltageState)
                 {
                     this.buttonVoltageEnable.Text = "Enabled";
@@ -136,7 +144,15 @@ namespace NORSAVO
                     return;
                 }
                 curCurrentState = !(curCurrentState);
-                myFluke.SetSourcePhaseCurrentState(1, curCurrentState);
+                try
+                {
+                    myFluke.SetSourcePhaseCurrentState(1, curCurrentState);
+                }
+                catch (Exception myException)
+                {
+                    CatchException(myException);
+                    return;
+                }
                 if (curCurrentState)
                 {
                     this.buttonCurrentEnable.Text = "Enabled";
