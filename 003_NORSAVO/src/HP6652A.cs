@@ -40,7 +40,7 @@ namespace NORSAVO
 
         /// <summary>
         /// Shows the text and then switches straight back to normal mode, so the text may appear
-        /// only briefly. A quote inside lText ends the quoted argument early.
+        /// only briefly. A quote inside lText is doubled within the quoted argument.
         /// </summary>
         public bool SetDisplayText(string lText)
         {
@@ -48,7 +48,7 @@ namespace NORSAVO
             {
                 this.myConnection.SendCommand(string.Format("DISP ON", new object[0]));
                 this.myConnection.SendCommand(string.Format("DISP:MODE TEXT", new object[0]));
-                this.myConnection.SendCommand(string.Format("DISP:TEXT \"{0}\"", lText));
+                this.myConnection.SendCommand(string.Format("DISP:TEXT \"{0}\"", lText.Replace("\"", "\"\"")));
                 this.myConnection.SendCommand(string.Format("DISP:MODE NORM", new object[0]));
             }
             catch
@@ -59,14 +59,14 @@ namespace NORSAVO
         }
 
         /// <summary>
-        /// phase is ignored, as the supply has one output. The value is formatted with the current
-        /// culture, so the decimal separator may be a comma.
+        /// phase is ignored, as the supply has one output. The value is formatted with the invariant
+        /// culture, so the decimal separator is a point.
         /// </summary>
         public override void SetI(int phase, double lValue)
         {
             try
             {
-                this.myConnection.SendCommand(string.Format("CURR {0}", lValue));
+                this.myConnection.SendCommand(string.Format(System.Globalization.CultureInfo.InvariantCulture, "CURR {0}", lValue));
             }
             catch
             {
@@ -78,7 +78,7 @@ namespace NORSAVO
         {
             try
             {
-                this.myConnection.SendCommand(string.Format("VOLT {0}", lValue));
+                this.myConnection.SendCommand(string.Format(System.Globalization.CultureInfo.InvariantCulture, "VOLT {0}", lValue));
             }
             catch
             {
