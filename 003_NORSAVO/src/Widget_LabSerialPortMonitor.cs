@@ -89,7 +89,7 @@ namespace NORSAVO
             string x = ((LAB_DEVICE_COM)myDevice).ReadExistingMonitor();
 
             textBoxLogData.Text += x;
-            if (myStream != null)
+            if ((myStream != null) && logging)
             {
                 // A failed write is swallowed, so the timer keeps running and the display keeps
                 // updating.

@@ -168,6 +168,7 @@ namespace Bench.Tests
                 Dialogs.ChooseFile(log);
                 Dialogs.Click(monitor, "buttonLogFile");
                 Assert.Equal("Close Log File", Dialogs.Text(monitor, "buttonLogFile"));
+                Dialogs.Click(monitor, "buttonLogPause");
 
                 device.Write(new byte[] { 0xA5, 0x65, 0x00, 0xF6 }, 4);
                 Assert.Equal(0xAA, device.ReadByte());
