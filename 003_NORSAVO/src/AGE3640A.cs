@@ -28,7 +28,7 @@ namespace NORSAVO
         {
             try
             {
-                this.myConnection.SendCommand(string.Format("APPL {0}, DEF", lValue));
+                this.myConnection.SendCommand(string.Format(System.Globalization.CultureInfo.InvariantCulture, "APPL {0}, DEF", lValue));
             }
             catch
             {
@@ -43,7 +43,7 @@ namespace NORSAVO
         {
             try
             {
-                this.myConnection.SendCommand(string.Format("APPL {0}, {1}", lvoltage, lcurrent));
+                this.myConnection.SendCommand(string.Format(System.Globalization.CultureInfo.InvariantCulture, "APPL {0}, {1}", lvoltage, lcurrent));
             }
             catch
             {

@@ -74,7 +74,7 @@ namespace NORSAVO
                     case 6: lOut = "P6V"; break;
                     default: lOut = "N25V"; break;
                 }
-                this.myConnection.SendCommand(String.Format("APPL {0}, {1}, {2}", lOut, lvoltage, lcurrent));
+                this.myConnection.SendCommand(String.Format(System.Globalization.CultureInfo.InvariantCulture, "APPL {0}, {1}, {2}", lOut, lvoltage, lcurrent));
             }
             catch
             {
