@@ -17,7 +17,7 @@ namespace NORSAVO
 
         public virtual void OutProtectionClear()
         {
-            this.SendCommand(string.Format("OUTP:PROT:CLEAR", new object[0]));
+            this.SendCommand("OUTP:PROT:CLEAR");
         }
 
         public virtual string SendGet(string myCommand)
@@ -40,22 +40,22 @@ namespace NORSAVO
 
         public override double GetI()
         {
-            return this.SendCommandGetDouble(string.Format("FETC:CURR:AC?", new object[0]));
+            return this.SendCommandGetDouble("FETC:CURR:AC?");
         }
 
         public override double GetP()
         {
-            return this.SendCommandGetDouble(string.Format("FETC:POW:AC?", new object[0]));
+            return this.SendCommandGetDouble("FETC:POW:AC?");
         }
 
         public override double GetPF()
         {
-            return this.SendCommandGetDouble(string.Format("FETC:POW:AC:PFAC?", new object[0]));
+            return this.SendCommandGetDouble("FETC:POW:AC:PFAC?");
         }
 
         public override double GetV()
         {
-            return this.SendCommandGetDouble(string.Format("FETC:VOLT:AC?", new object[0]));
+            return this.SendCommandGetDouble("FETC:VOLT:AC?");
         }
 
         /// <summary>
@@ -64,7 +64,7 @@ namespace NORSAVO
         /// </summary>
         public override bool GetOUTPUT()
         {
-            string str = this.SendCommandGetResponse(string.Format("OUTP?", new object[0]));
+            string str = this.SendCommandGetResponse("OUTP?");
             int length = str.Length;
             str = str.Remove(2, length - 2);
             if (str == "ON")

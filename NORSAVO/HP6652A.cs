@@ -24,11 +24,11 @@ namespace NORSAVO
             {
                 if (normal)
                 {
-                    this.myConnection.SendCommand(string.Format("DISP:MODE NORM", new object[0]));
+                    this.myConnection.SendCommand("DISP:MODE NORM");
                 }
                 else
                 {
-                    this.myConnection.SendCommand(string.Format("DISP:MODE TEXT", new object[0]));
+                    this.myConnection.SendCommand("DISP:MODE TEXT");
                 }
             }
             catch
@@ -46,10 +46,10 @@ namespace NORSAVO
         {
             try
             {
-                this.myConnection.SendCommand(string.Format("DISP ON", new object[0]));
-                this.myConnection.SendCommand(string.Format("DISP:MODE TEXT", new object[0]));
+                this.myConnection.SendCommand("DISP ON");
+                this.myConnection.SendCommand("DISP:MODE TEXT");
                 this.myConnection.SendCommand(string.Format("DISP:TEXT \"{0}\"", lText.Replace("\"", "\"\"")));
-                this.myConnection.SendCommand(string.Format("DISP:MODE NORM", new object[0]));
+                this.myConnection.SendCommand("DISP:MODE NORM");
             }
             catch
             {

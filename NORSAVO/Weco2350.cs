@@ -37,7 +37,7 @@ namespace NORSAVO
         /// </summary>
         public bool GetAutoRange()
         {
-            string cmd = string.Format("AA?", new object[0]);
+            string cmd = "AA?";
             try
             {
                 if (this.SendCommandGetInt(cmd) == 1)
