@@ -1908,7 +1908,7 @@ namespace WELRATRA
                  */
                 bool lockTaken = false;
                 try { 
-                    Monitor.Enter(myMonitorQueue = myMonitorQueue, ref lockTaken);
+                    Monitor.Enter(myMonitorQueue, ref lockTaken);
                     clog =  (monitorRxHeader) ? "\r\nRX:0x" : "";
                     monitorRxHeader = false;
                     clog += String.Format("{0,2:X2} ", ldata);
@@ -1946,7 +1946,7 @@ namespace WELRATRA
                         while(!done && ((data_byte == (byte)'P') || (data_byte == (byte)'R') || (data_byte == (byte)'F')))
                         {
                             lockTaken = false;
-                            try { Monitor.Enter(myReadQueue = myReadQueue, ref lockTaken); myReadQueue.Enqueue(serial_scratch.Dequeue()); }
+                            try { Monitor.Enter(myReadQueue, ref lockTaken); myReadQueue.Enqueue(serial_scratch.Dequeue()); }
                             finally { if (lockTaken) { Monitor.Exit(myReadQueue); } }
                             done = (serial_scratch.Count == 0) ? true : false;
                             if(!done)
@@ -1971,7 +1971,7 @@ namespace WELRATRA
                             // response was found
                             lockTaken = false;
                             try {
-                                Monitor.Enter(myReadQueue = myReadQueue, ref lockTaken);
+                                Monitor.Enter(myReadQueue, ref lockTaken);
                                 for (int i = 0; i < cmdLen; i++)
                                 {
                                     myReadQueue.Enqueue(serial_scratch.Dequeue());
@@ -2008,7 +2008,7 @@ namespace WELRATRA
                             // response was found
                             lockTaken = false;
                             try {
-                                Monitor.Enter(myReadQueue = myReadQueue, ref lockTaken);
+                                Monitor.Enter(myReadQueue, ref lockTaken);
                                 for (int i = 0; i < cmdLen; i++)
                                 {
                                     myReadQueue.Enqueue(serial_scratch.Dequeue());
