@@ -18,7 +18,7 @@ namespace NORSAVO
         /// <summary>
         /// Upper limit for myAutoQueue; the oldest bytes are dropped once it is exceeded.
         /// </summary>
-        public int MaxAutoQueueLength = 0x3e8;
+        public int MaxAutoQueueLength = 1000;
         protected SerialConnection myConnection = null;
         protected Queue<byte> myAutoQueue;
         protected Queue<byte> myReadQueue;
@@ -692,10 +692,10 @@ namespace NORSAVO
                             string line = lfile.ReadLine();
                             if (num == 0)
                             {
-                                this.response_delay_max = 0xea60;
+                                this.response_delay_max = 60000;
                             }
                             flag = this.SendHexRecord(line);
-                            this.response_delay_max = 0x3e8;
+                            this.response_delay_max = 1000;
                             if (flag)
                             {
                                 num++;
@@ -714,7 +714,7 @@ namespace NORSAVO
                 }
                 catch
                 {
-                    this.response_delay_max = 0x3e8;
+                    this.response_delay_max = 1000;
                 }
             }
             return false;
@@ -807,7 +807,7 @@ namespace NORSAVO
                 num = this.ReadByte();
                 if (num < 0)
                 {
-                    this.response_delay_max = 0x3e8;
+                    this.response_delay_max = 1000;
                     return false;
                 }
             }

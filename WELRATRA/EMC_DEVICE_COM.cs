@@ -18,7 +18,7 @@ namespace WELRATRA
         /// <summary>
         /// Upper limit for myAutoQueue; the oldest bytes are dropped once it is exceeded.
         /// </summary>
-        public int MaxAutoQueueLength = 0x3e8;
+        public int MaxAutoQueueLength = 1000;
         protected SerialConnection myConnection = null;
         protected Queue<byte> myAutoQueue;
         protected Queue<byte> myReadQueue;
@@ -716,10 +716,10 @@ namespace WELRATRA
                             string line = lfile.ReadLine();
                             if (num == 0)
                             {
-                                this.response_delay_max = 0xea60;
+                                this.response_delay_max = 60000;
                             }
                             flag = this.SendHexRecord(line);
-                            this.response_delay_max = 0x3e8;
+                            this.response_delay_max = 1000;
                             if (flag)
                             {
                                 num++;
@@ -738,7 +738,7 @@ namespace WELRATRA
                 }
                 catch
                 {
-                    this.response_delay_max = 0x3e8;
+                    this.response_delay_max = 1000;
                 }
             }
             return false;
@@ -831,7 +831,7 @@ namespace WELRATRA
                 num = this.ReadByte();
                 if (num < 0)
                 {
-                    this.response_delay_max = 0x3e8;
+                    this.response_delay_max = 1000;
                     return false;
                 }
             }

@@ -88,9 +88,7 @@ namespace WELRATRA
             {
                 uint num = 0;
                 if (!GetRegister(3, ref num)) { return "Device info not available"; }
-                // 0x7d0 is 2000, and 0xc is a 12-bit shift, so this is the same date decoding as
-                // the PSU_X variant.
-                int year = ((int)(num >> 0xc) & 15) + 0x7d0;
+                int year = ((int)(num >> 12) & 15) + 2000;
                 int month = (int)(num >> 8) & 15;
                 int day = (((int)(num >> 4) & 15) * 10) + ((int)(num >> 0) & 15);
                 return string.Format("6610+PSU+DC Released {0},{1},{2}", month, day, year);
