@@ -23,10 +23,10 @@ namespace WELRATRA
 
             SetID("Voltix 78M6610 LMU");
 
-            LFSCALE = (double)Math.Pow(2, -16);
+            LFSCALE = Math.Pow(2, -16);
             TSCALE = 1;
 
-            CFSCALE = (double)Math.Pow(2, -16);
+            CFSCALE = Math.Pow(2, -16);
             PFSCALE = 2.384185791015625E-7;
             PHSCALE = 1;
 
@@ -296,7 +296,7 @@ namespace WELRATRA
         /// </summary>
         public override double GetCFSCALE()
         {
-            CFSCALE = (double)Math.Pow(2, -16);
+            CFSCALE = Math.Pow(2, -16);
             return CFSCALE;
         }// End GetCFSCALE() ------------------------------------------------------------
 
@@ -369,7 +369,7 @@ namespace WELRATRA
         /// </summary>
         public override double GetLFSCALE()
         {
-            LFSCALE = (double)Math.Pow(2, -16);
+            LFSCALE = Math.Pow(2, -16);
             return LFSCALE;
         }// End GetLFSCALE() ------------------------------------------------------------
 
@@ -421,10 +421,10 @@ namespace WELRATRA
 
             SetID("Voltix 78M6610 LMU");
 
-            LFSCALE = (double)Math.Pow(2, -16);
+            LFSCALE = Math.Pow(2, -16);
             TSCALE = 1;
 
-            CFSCALE = (double)Math.Pow(2, -16);
+            CFSCALE = Math.Pow(2, -16);
             PFSCALE = 2.384185791015625E-7;
             PHSCALE = 1;
 
