@@ -134,8 +134,8 @@ namespace WELRATRA
                 if (!GetRegister(3, ref data)) { return "Device info not available"; }
                 int year = 2000 + (int)((data >> 12) & 0x0f);
                 int month = (int)((data >> 8) & 0x0f);
-                int version = (int)(10 * ((data >> 4) & 0x0f) + ((data >> 0) & 0x0f));
-                return string.Format("6610+LMU Released {0},{1},{2}", month, version, year);
+                int day = (int)(10 * ((data >> 4) & 0x0f) + ((data >> 0) & 0x0f));
+                return string.Format("6610+LMU Released {0},{1},{2}", month, day, year);
             }
             return "Device not Connected";
         }
