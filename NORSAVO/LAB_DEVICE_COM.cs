@@ -377,7 +377,7 @@ namespace NORSAVO
             {
                 return -1;
             }
-            int num = -1;
+            int value = -1;
             DateTime now = DateTime.Now;
             while (DateTime.Now.Subtract(now).TotalMilliseconds < ((double) this.response_delay_max))
             {
@@ -391,7 +391,7 @@ namespace NORSAVO
                         Monitor.Enter(myReadQueue, ref lockTaken);
                         if (this.myReadQueue.Count > 0)
                         {
-                            num = this.myReadQueue.Dequeue();
+                            value = this.myReadQueue.Dequeue();
                             break;
                         }
                     }
@@ -407,7 +407,7 @@ namespace NORSAVO
                 {
                 }
             }
-            return num;
+            return value;
         }
 
         /// <summary>
@@ -417,21 +417,21 @@ namespace NORSAVO
         /// </summary>
         public virtual int Read(byte[] lbuf, int offset, int count)
         {
-            int num = 0;
-            for (num = 0; num < count; num++)
+            int read = 0;
+            for (read = 0; read < count; read++)
             {
-                int num2;
-                if (num >= lbuf.Length)
+                int value;
+                if (read >= lbuf.Length)
                 {
-                    return num;
+                    return read;
                 }
-                if ((num2 = this.ReadByte()) < 0)
+                if ((value = this.ReadByte()) < 0)
                 {
-                    return num;
+                    return read;
                 }
-                lbuf[offset + num] = (byte) num2;
+                lbuf[offset + read] = (byte) value;
             }
-            return num;
+            return read;
         }
 
         public virtual int ReadChar()
@@ -446,13 +446,13 @@ namespace NORSAVO
         public virtual int ReadByteAuto()
         {
             DateTime now = DateTime.Now;
-            int num = -1;
+            int value = -1;
             while (DateTime.Now.Subtract(now).Seconds < 1)
             {
                 try
                 {
                     this.CheckConnectionForData();
-                    num = this.myAutoQueue.Dequeue();
+                    value = this.myAutoQueue.Dequeue();
                 }
                 catch
                 {
@@ -460,26 +460,26 @@ namespace NORSAVO
                 }
                 break;
             }
-            return num;
+            return value;
         }
 
         public virtual int ReadAuto(byte[] lbuf, int offset, int count)
         {
-            int num = 0;
-            for (num = 0; num < count; num++)
+            int read = 0;
+            for (read = 0; read < count; read++)
             {
-                int num2;
-                if (num >= lbuf.Length)
+                int value;
+                if (read >= lbuf.Length)
                 {
-                    return num;
+                    return read;
                 }
-                if ((num2 = this.ReadByteAuto()) < 0)
+                if ((value = this.ReadByteAuto()) < 0)
                 {
-                    return num;
+                    return read;
                 }
-                lbuf[offset + num] = (byte) num2;
+                lbuf[offset + read] = (byte) value;
             }
-            return num;
+            return read;
         }
 
         /// <summary>
@@ -487,40 +487,40 @@ namespace NORSAVO
         /// </summary>
         public virtual int ReadExisting(byte[] lbuf, int offset, int count)
         {
-            int num = 0;
-            for (num = 0; num < count; num++)
+            int read = 0;
+            for (read = 0; read < count; read++)
             {
-                int num2;
-                if (num >= lbuf.Length)
+                int value;
+                if (read >= lbuf.Length)
                 {
-                    return num;
+                    return read;
                 }
-                if ((num2 = this.ReadExistingByte()) < 0)
+                if ((value = this.ReadExistingByte()) < 0)
                 {
-                    return num;
+                    return read;
                 }
-                lbuf[offset + num] = (byte) num2;
+                lbuf[offset + read] = (byte) value;
             }
-            return num;
+            return read;
         }
 
         public virtual int ReadExistingAuto(byte[] lbuf, int offset, int count)
         {
-            int num = 0;
-            for (num = 0; num < count; num++)
+            int read = 0;
+            for (read = 0; read < count; read++)
             {
-                int num2;
-                if (num >= lbuf.Length)
+                int value;
+                if (read >= lbuf.Length)
                 {
-                    return num;
+                    return read;
                 }
-                if ((num2 = this.ReadExistingByteAuto()) < 0)
+                if ((value = this.ReadExistingByteAuto()) < 0)
                 {
-                    return num;
+                    return read;
                 }
-                lbuf[offset + num] = (byte) num2;
+                lbuf[offset + read] = (byte) value;
             }
-            return num;
+            return read;
         }
 
         public virtual int ReadExistingByte()
@@ -583,12 +583,12 @@ namespace NORSAVO
         /// </summary>
         public virtual string ReadExistingLineAuto()
         {
-            int num;
+            int length;
             byte[] lbuf = new byte[0x100];
             string str = "";
-            if ((num = this.ReadExistingAuto(lbuf, 0, 0x100)) > 0)
+            if ((length = this.ReadExistingAuto(lbuf, 0, 0x100)) > 0)
             {
-                for (int i = 0; i < num; i++)
+                for (int i = 0; i < length; i++)
                 {
                     str = str + string.Format("{0:X2}", lbuf[i]);
                 }
@@ -684,32 +684,32 @@ namespace NORSAVO
                         // Sets BOOTLOADER directly, bypassing the supports_bootloader check in
                         // SetConnectionState.
                         this.myConnectionState = 1;
-                        int num = 0;
+                        int sent = 0;
                         lfile.BaseStream.Position = 0L;
-                        bool flag = false;
+                        bool accepted = false;
                         while (!lfile.EndOfStream)
                         {
                             string line = lfile.ReadLine();
-                            if (num == 0)
+                            if (sent == 0)
                             {
                                 this.response_delay_max = 60000;
                             }
-                            flag = this.SendHexRecord(line);
+                            accepted = this.SendHexRecord(line);
                             this.response_delay_max = 1000;
-                            if (flag)
+                            if (accepted)
                             {
-                                num++;
+                                sent++;
                             }
                             else
                             {
-                                num = 0;
+                                sent = 0;
                                 lfile.BaseStream.Position = 0L;
                                 // Needed after the seek, otherwise ReadLine would return text
                                 // still held in the reader's buffer.
                                 lfile.DiscardBufferedData();
                             }
                         }
-                        return flag;
+                        return accepted;
                     }
                 }
                 catch
@@ -729,17 +729,17 @@ namespace NORSAVO
         public virtual bool SendHexRecord(string line)
         {
             int num;
-            byte x = 0;
-            byte num3 = 0;
-            byte num4 = 0;
+            byte sum = 0;
+            byte length = 0;
+            byte checksum = 0;
             if (line[0] != ':')
             {
                 return false;
             }
             try
             {
-                num3 = Convert.ToByte(line.Substring(1, 2), 0x10);
-                x = (byte) (x - num3);
+                length = Convert.ToByte(line.Substring(1, 2), 0x10);
+                sum = (byte) (sum - length);
             }
             catch
             {
@@ -747,38 +747,38 @@ namespace NORSAVO
             }
             // Colon + 2 length + 4 address + 2 type + 2 checksum = 11 characters, plus 2 per data
             // byte.
-            if (line.Length != (11 + (num3 * 2)))
+            if (line.Length != (11 + (length * 2)))
             {
                 return false;
             }
-            ushort num6 = 0;
+            ushort address = 0;
             try
             {
-                num6 = Convert.ToUInt16(line.Substring(3, 4), 0x10);
-                x = (byte) (x - ((byte) (num6 & 0xff)));
-                x = (byte) (x - ((byte) ((num6 >> 8) & 0xff)));
+                address = Convert.ToUInt16(line.Substring(3, 4), 0x10);
+                sum = (byte) (sum - ((byte) (address & 0xff)));
+                sum = (byte) (sum - ((byte) ((address >> 8) & 0xff)));
             }
             catch
             {
                 return false;
             }
-            byte num7 = 0;
+            byte type = 0;
             try
             {
-                num7 = Convert.ToByte(line.Substring(7, 2), 0x10);
-                x = (byte) (x - num7);
+                type = Convert.ToByte(line.Substring(7, 2), 0x10);
+                sum = (byte) (sum - type);
             }
             catch
             {
                 return false;
             }
-            byte[] buffer = new byte[num3];
-            for (num = 0; num < num3; num++)
+            byte[] buffer = new byte[length];
+            for (num = 0; num < length; num++)
             {
                 try
                 {
                     buffer[num] = Convert.ToByte(line.Substring(9 + (2 * num), 2), 0x10);
-                    x = (byte) (x - buffer[num]);
+                    sum = (byte) (sum - buffer[num]);
                 }
                 catch
                 {
@@ -787,8 +787,8 @@ namespace NORSAVO
             }
             try
             {
-                num4 = Convert.ToByte(line.Substring(9 + (2 * num3), 2), 0x10);
-                if (x != num4)
+                checksum = Convert.ToByte(line.Substring(9 + (2 * length), 2), 0x10);
+                if (sum != checksum)
                 {
                     return false;
                 }
@@ -1080,7 +1080,7 @@ namespace NORSAVO
         /// </summary>
         public virtual bool AddTxLog(string llog)
         {
-            bool flag;
+            bool logged;
             bool lockTaken = false;
             Queue<char> myMonitorQueue = this.myMonitorQueue;
             try
@@ -1098,11 +1098,11 @@ namespace NORSAVO
                     {
                         this.myMonitorQueue.Clear();
                     }
-                    flag = true;
+                    logged = true;
                 }
                 catch
                 {
-                    flag = false;
+                    logged = false;
                 }
             }
             finally
@@ -1112,7 +1112,7 @@ namespace NORSAVO
                     Monitor.Exit(myMonitorQueue);
                 }
             }
-            return flag;
+            return logged;
         }
 
         public virtual bool AddTxLog(byte value)
