@@ -584,9 +584,9 @@ namespace NORSAVO
         public virtual string ReadExistingLineAuto()
         {
             int length;
-            byte[] lbuf = new byte[0x100];
+            byte[] lbuf = new byte[256];
             string str = "";
-            if ((length = this.ReadExistingAuto(lbuf, 0, 0x100)) > 0)
+            if ((length = this.ReadExistingAuto(lbuf, 0, 256)) > 0)
             {
                 for (int i = 0; i < length; i++)
                 {
@@ -738,7 +738,7 @@ namespace NORSAVO
             }
             try
             {
-                length = Convert.ToByte(line.Substring(1, 2), 0x10);
+                length = Convert.ToByte(line.Substring(1, 2), 16);
                 sum = (byte) (sum - length);
             }
             catch
@@ -754,7 +754,7 @@ namespace NORSAVO
             ushort address = 0;
             try
             {
-                address = Convert.ToUInt16(line.Substring(3, 4), 0x10);
+                address = Convert.ToUInt16(line.Substring(3, 4), 16);
                 sum = (byte) (sum - ((byte) (address & 0xff)));
                 sum = (byte) (sum - ((byte) ((address >> 8) & 0xff)));
             }
@@ -765,7 +765,7 @@ namespace NORSAVO
             byte type = 0;
             try
             {
-                type = Convert.ToByte(line.Substring(7, 2), 0x10);
+                type = Convert.ToByte(line.Substring(7, 2), 16);
                 sum = (byte) (sum - type);
             }
             catch
@@ -777,7 +777,7 @@ namespace NORSAVO
             {
                 try
                 {
-                    buffer[num] = Convert.ToByte(line.Substring(9 + (2 * num), 2), 0x10);
+                    buffer[num] = Convert.ToByte(line.Substring(9 + (2 * num), 2), 16);
                     sum = (byte) (sum - buffer[num]);
                 }
                 catch
@@ -787,7 +787,7 @@ namespace NORSAVO
             }
             try
             {
-                checksum = Convert.ToByte(line.Substring(9 + (2 * length), 2), 0x10);
+                checksum = Convert.ToByte(line.Substring(9 + (2 * length), 2), 16);
                 if (sum != checksum)
                 {
                     return false;
@@ -1094,7 +1094,7 @@ namespace NORSAVO
                         this.myMonitorQueue.Enqueue(ch);
                     }
                     this.monitorRxHeader = true;
-                    if (this.myMonitorQueue.Count > 0x3ff)
+                    if (this.myMonitorQueue.Count > 1023)
                     {
                         this.myMonitorQueue.Clear();
                     }
