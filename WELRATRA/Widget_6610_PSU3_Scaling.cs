@@ -53,8 +53,8 @@ namespace WELRATRA
             {
                 try
                 {
-                    double num = Convert.ToDouble(this.textBoxVLSB.Text);
-                    this.myDevice.VSCALE = num;
+                    double lsb = Convert.ToDouble(this.textBoxVLSB.Text);
+                    this.myDevice.VSCALE = lsb;
                     this.CalcVSCALE();
                 }
                 catch
@@ -70,8 +70,8 @@ namespace WELRATRA
             {
                 try
                 {
-                    double num = Convert.ToDouble(this.textBoxILSB.Text);
-                    this.myDevice.ISCALE = num;
+                    double lsb = Convert.ToDouble(this.textBoxILSB.Text);
+                    this.myDevice.ISCALE = lsb;
                     this.CalcISCALE();
                 }
                 catch
@@ -87,8 +87,8 @@ namespace WELRATRA
             {
                 try
                 {
-                    double num = Convert.ToDouble(this.textBoxPLSB.Text);
-                    this.myDevice.PSCALE = num;
+                    double lsb = Convert.ToDouble(this.textBoxPLSB.Text);
+                    this.myDevice.PSCALE = lsb;
                     this.CalcPSCALE();
                 }
                 catch
@@ -114,8 +114,8 @@ namespace WELRATRA
         {
             try
             {
-                uint num = Convert.ToUInt32(this.textBoxVSCALE.Text);
-                this.myDevice.SetRegister(this.myDevice.VSCALE_ADDR, num);
+                uint scale = Convert.ToUInt32(this.textBoxVSCALE.Text);
+                this.myDevice.SetRegister(this.myDevice.VSCALE_ADDR, scale);
                 this.GetVSCALE();
             }
             catch
@@ -133,8 +133,8 @@ namespace WELRATRA
         {
             try
             {
-                uint num = Convert.ToUInt32(this.textBoxISCALE.Text);
-                this.myDevice.SetRegister(this.myDevice.ISCALE_ADDR, num);
+                uint scale = Convert.ToUInt32(this.textBoxISCALE.Text);
+                this.myDevice.SetRegister(this.myDevice.ISCALE_ADDR, scale);
                 this.GetISCALE();
             }
             catch
@@ -152,8 +152,8 @@ namespace WELRATRA
         {
             try
             {
-                uint num = Convert.ToUInt32(this.textBoxPSCALE.Text);
-                this.myDevice.SetRegister(this.myDevice.PSCALE_ADDR, num);
+                uint scale = Convert.ToUInt32(this.textBoxPSCALE.Text);
+                this.myDevice.SetRegister(this.myDevice.PSCALE_ADDR, scale);
                 this.GetPSCALE();
             }
             catch
@@ -188,25 +188,25 @@ namespace WELRATRA
 
         public void GetPSCALE()
         {
-            uint num = 0;
-            this.myDevice.GetRegister(this.myDevice.PSCALE_ADDR, ref num);
-            this.textBoxPSCALE.Text = string.Format("{0}", num);
+            uint scale = 0;
+            this.myDevice.GetRegister(this.myDevice.PSCALE_ADDR, ref scale);
+            this.textBoxPSCALE.Text = string.Format("{0}", scale);
             this.CalcFSP();
         }
 
         public void GetISCALE()
         {
-            uint num = 0;
-            this.myDevice.GetRegister(this.myDevice.ISCALE_ADDR, ref num);
-            this.textBoxISCALE.Text = string.Format("{0}", num);
+            uint scale = 0;
+            this.myDevice.GetRegister(this.myDevice.ISCALE_ADDR, ref scale);
+            this.textBoxISCALE.Text = string.Format("{0}", scale);
             this.CalcFSI();
         }
 
         public void GetVSCALE()
         {
-            uint num = 0;
-            this.myDevice.GetRegister(this.myDevice.VSCALE_ADDR, ref num);
-            this.textBoxVSCALE.Text = string.Format("{0}", num);
+            uint scale = 0;
+            this.myDevice.GetRegister(this.myDevice.VSCALE_ADDR, ref scale);
+            this.textBoxVSCALE.Text = string.Format("{0}", scale);
             this.CalcFSV();
         }
 
@@ -214,9 +214,9 @@ namespace WELRATRA
         {
             try
             {
-                double num2 = Convert.ToDouble(this.textBoxVLSB.Text);
-                double num = Convert.ToUInt32(this.textBoxVSCALE.Text);
-                this.textBoxFSV.Text = string.Format("{0}", num * num2);
+                double lsb = Convert.ToDouble(this.textBoxVLSB.Text);
+                double scale = Convert.ToUInt32(this.textBoxVSCALE.Text);
+                this.textBoxFSV.Text = string.Format("{0}", scale * lsb);
             }
             catch
             {
@@ -227,13 +227,13 @@ namespace WELRATRA
         {
             try
             {
-                double num2 = Convert.ToDouble(this.textBoxILSB.Text);
-                double num = Convert.ToUInt32(this.textBoxISCALE.Text);
+                double lsb = Convert.ToDouble(this.textBoxILSB.Text);
+                double scale = Convert.ToUInt32(this.textBoxISCALE.Text);
                 if (this.checkBoxISHIFT.Checked)
                 {
-                    num *= 256.0;
+                    scale *= 256.0;
                 }
-                this.textBoxFSI.Text = string.Format("{0}", num * num2);
+                this.textBoxFSI.Text = string.Format("{0}", scale * lsb);
             }
             catch
             {
@@ -244,13 +244,13 @@ namespace WELRATRA
         {
             try
             {
-                double num2 = Convert.ToDouble(this.textBoxPLSB.Text);
-                double num = Convert.ToUInt32(this.textBoxPSCALE.Text);
+                double lsb = Convert.ToDouble(this.textBoxPLSB.Text);
+                double scale = Convert.ToUInt32(this.textBoxPSCALE.Text);
                 if (this.checkBoxPSHIFT.Checked)
                 {
-                    num *= 256.0;
+                    scale *= 256.0;
                 }
-                this.textBoxFSP.Text = string.Format("{0}", num * num2);
+                this.textBoxFSP.Text = string.Format("{0}", scale * lsb);
             }
             catch
             {
@@ -261,9 +261,9 @@ namespace WELRATRA
         {
             try
             {
-                double num2 = Convert.ToDouble(this.textBoxFSV.Text);
-                double num = Convert.ToUInt32(this.textBoxVSCALE.Text);
-                this.textBoxVLSB.Text = string.Format("{0}", num2 / num);
+                double fullScale = Convert.ToDouble(this.textBoxFSV.Text);
+                double scale = Convert.ToUInt32(this.textBoxVSCALE.Text);
+                this.textBoxVLSB.Text = string.Format("{0}", fullScale / scale);
             }
             catch
             {
@@ -274,13 +274,13 @@ namespace WELRATRA
         {
             try
             {
-                double num2 = Convert.ToDouble(this.textBoxFSI.Text);
-                double num = Convert.ToUInt32(this.textBoxISCALE.Text);
+                double fullScale = Convert.ToDouble(this.textBoxFSI.Text);
+                double scale = Convert.ToUInt32(this.textBoxISCALE.Text);
                 if (this.checkBoxISHIFT.Checked)
                 {
-                    num *= 256.0;
+                    scale *= 256.0;
                 }
-                this.textBoxILSB.Text = string.Format("{0}", num2 / num);
+                this.textBoxILSB.Text = string.Format("{0}", fullScale / scale);
             }
             catch
             {
@@ -291,13 +291,13 @@ namespace WELRATRA
         {
             try
             {
-                double num2 = Convert.ToDouble(this.textBoxFSP.Text);
-                double num = Convert.ToUInt32(this.textBoxPSCALE.Text);
+                double fullScale = Convert.ToDouble(this.textBoxFSP.Text);
+                double scale = Convert.ToUInt32(this.textBoxPSCALE.Text);
                 if (this.checkBoxPSHIFT.Checked)
                 {
-                    num *= 256.0;
+                    scale *= 256.0;
                 }
-                this.textBoxPLSB.Text = string.Format("{0}", num2 / num);
+                this.textBoxPLSB.Text = string.Format("{0}", fullScale / scale);
             }
             catch
             {
@@ -308,14 +308,14 @@ namespace WELRATRA
         {
             try
             {
-                double num2 = Convert.ToDouble(this.textBoxFSI.Text);
-                double num3 = Convert.ToDouble(this.textBoxILSB.Text);
-                double num = num2 / num3;
+                double fullScale = Convert.ToDouble(this.textBoxFSI.Text);
+                double lsb = Convert.ToDouble(this.textBoxILSB.Text);
+                double scale = fullScale / lsb;
                 if (this.checkBoxISHIFT.Checked)
                 {
-                    num /= 256.0;
+                    scale /= 256.0;
                 }
-                this.textBoxISCALE.Text = string.Format("{0}", (uint) num);
+                this.textBoxISCALE.Text = string.Format("{0}", (uint) scale);
             }
             catch{}
         }
@@ -324,10 +324,10 @@ namespace WELRATRA
         {
             try
             {
-                double num2 = Convert.ToDouble(this.textBoxFSV.Text);
-                double num3 = Convert.ToDouble(this.textBoxVLSB.Text);
-                double num = num2 / num3;
-                this.textBoxVSCALE.Text = string.Format("{0}", (uint) num);
+                double fullScale = Convert.ToDouble(this.textBoxFSV.Text);
+                double lsb = Convert.ToDouble(this.textBoxVLSB.Text);
+                double scale = fullScale / lsb;
+                this.textBoxVSCALE.Text = string.Format("{0}", (uint) scale);
             }
             catch{}
         }
@@ -336,14 +336,14 @@ namespace WELRATRA
         {
             try
             {
-                double num2 = Convert.ToDouble(this.textBoxFSP.Text);
-                double num3 = Convert.ToDouble(this.textBoxPLSB.Text);
-                double num = num2 / num3;
+                double fullScale = Convert.ToDouble(this.textBoxFSP.Text);
+                double lsb = Convert.ToDouble(this.textBoxPLSB.Text);
+                double scale = fullScale / lsb;
                 if (this.checkBoxPSHIFT.Checked)
                 {
-                    num /= 256.0;
+                    scale /= 256.0;
                 }
-                this.textBoxPSCALE.Text = string.Format("{0}", (uint) num);
+                this.textBoxPSCALE.Text = string.Format("{0}", (uint) scale);
             }
             catch
             {
@@ -418,15 +418,15 @@ namespace WELRATRA
                 {
                     try
                     {
-                        uint num = 0;
-                        if (this.myDevice.GetRegister(this.myDevice.CONTROL_ADDR, ref num))
+                        uint control = 0;
+                        if (this.myDevice.GetRegister(this.myDevice.CONTROL_ADDR, ref control))
                         {
-                            num &= 0xfffff7ff;
+                            control &= 0xfffff7ff;
                             if (this.checkBoxPSHIFT.Checked)
                             {
-                                num |= 0x800;
+                                control |= 0x800;
                             }
-                            this.myDevice.SetRegister(this.myDevice.CONTROL_ADDR, num);
+                            this.myDevice.SetRegister(this.myDevice.CONTROL_ADDR, control);
                         }
                         this.CalcPLSB();
                     }
@@ -440,12 +440,12 @@ namespace WELRATRA
 
         public void GetControl()
         {
-            uint num = 0;
+            uint control = 0;
             try
             {
-                if ((this.myDevice.CONTROL_ADDR >= 0) && this.myDevice.GetRegister(this.myDevice.CONTROL_ADDR, ref num))
+                if ((this.myDevice.CONTROL_ADDR >= 0) && this.myDevice.GetRegister(this.myDevice.CONTROL_ADDR, ref control))
                 {
-                    if ((num & 0x800) != 0)
+                    if ((control & 0x800) != 0)
                     {
                         this.checkBoxPSHIFT.Checked = true;
                     }
@@ -453,7 +453,7 @@ namespace WELRATRA
                     {
                         this.checkBoxPSHIFT.Checked = false;
                     }
-                    if ((num & 0x40000) != 0)
+                    if ((control & 0x40000) != 0)
                     {
                         this.checkBoxISHIFT.Checked = true;
                     }
@@ -476,15 +476,15 @@ namespace WELRATRA
                 {
                     try
                     {
-                        uint num = 0;
-                        if (this.myDevice.GetRegister(this.myDevice.CONTROL_ADDR, ref num))
+                        uint control = 0;
+                        if (this.myDevice.GetRegister(this.myDevice.CONTROL_ADDR, ref control))
                         {
-                            num &= 0xfffbffff;
+                            control &= 0xfffbffff;
                             if (this.checkBoxISHIFT.Checked)
                             {
-                                num |= 0x40000;
+                                control |= 0x40000;
                             }
-                            this.myDevice.SetRegister(this.myDevice.CONTROL_ADDR, num);
+                            this.myDevice.SetRegister(this.myDevice.CONTROL_ADDR, control);
                         }
                         this.CalcILSB();
                     }
