@@ -86,11 +86,11 @@ namespace WELRATRA
         {
             if (base.IsOpen)
             {
-                uint num = 0;
-                if (!GetRegister(3, ref num)) { return "Device info not available"; }
-                int year = ((int)(num >> 12) & 15) + 2000;
-                int month = (int)(num >> 8) & 15;
-                int day = (((int)(num >> 4) & 15) * 10) + ((int)(num >> 0) & 15);
+                uint code = 0;
+                if (!GetRegister(3, ref code)) { return "Device info not available"; }
+                int year = ((int)(code >> 12) & 15) + 2000;
+                int month = (int)(code >> 8) & 15;
+                int day = (((int)(code >> 4) & 15) * 10) + ((int)(code >> 0) & 15);
                 return string.Format("6610+PSU+DC Released {0},{1},{2}", month, day, year);
             }
             return "Device not Connected";
