@@ -379,7 +379,7 @@ namespace NORSAVO
             }
             int value = -1;
             DateTime now = DateTime.Now;
-            while (DateTime.Now.Subtract(now).TotalMilliseconds < ((double) this.response_delay_max))
+            while (DateTime.Now.Subtract(now).TotalMilliseconds < this.response_delay_max)
             {
                 try
                 {

@@ -403,7 +403,7 @@ namespace WELRATRA
             }
             int value = -1;
             DateTime now = DateTime.Now;
-            while (DateTime.Now.Subtract(now).TotalMilliseconds < ((double) this.response_delay_max))
+            while (DateTime.Now.Subtract(now).TotalMilliseconds < this.response_delay_max)
             {
                 try
                 {
