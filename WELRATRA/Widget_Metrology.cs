@@ -29,15 +29,7 @@ namespace WELRATRA
                 this.numericUpDownPhase.Value = 0;
                 this.numericUpDownPhase.Maximum = (decimal)(myDevice.num_of_measurements - 1);
 
-                this.buttonGetV.Enabled = myDevice.SupportsGetV((int)this.numericUpDownPhase.Value);
-                this.buttonGetI.Enabled = myDevice.SupportsGetI((int)this.numericUpDownPhase.Value);
-                this.buttonGetP.Enabled = myDevice.SupportsGetP((int)this.numericUpDownPhase.Value);
-                this.buttonGetQ.Enabled = myDevice.SupportsGetQ((int)this.numericUpDownPhase.Value);
-                this.buttonGetS.Enabled = myDevice.SupportsGetS((int)this.numericUpDownPhase.Value);
-                this.buttonGetLF.Enabled = myDevice.SupportsGetLF((int)this.numericUpDownPhase.Value);
-                this.buttonGetPH.Enabled = myDevice.SupportsGetPH((int)this.numericUpDownPhase.Value);
-                this.buttonGetCF.Enabled = myDevice.SupportsGetCF((int)this.numericUpDownPhase.Value);
-                this.buttonGetPF.Enabled = myDevice.SupportsGetPF((int)this.numericUpDownPhase.Value);
+                this.numericUpDownPhase_ValueChanged(this, EventArgs.Empty);
                 this.buttonGetAll.Enabled = true;
             }
             else
