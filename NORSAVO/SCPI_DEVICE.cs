@@ -107,7 +107,7 @@ namespace NORSAVO
 
         public virtual int StarESE()
         {
-            return this.SendCommandGetInt("*ESE");
+            return this.SendCommandGetInt("*ESE?");
         }
 
         /// <summary>
@@ -131,7 +131,7 @@ namespace NORSAVO
 
         public virtual int StarSRE()
         {
-            return this.SendCommandGetInt("*SRE");
+            return this.SendCommandGetInt("*SRE?");
         }
 
         public virtual int StarSTB()

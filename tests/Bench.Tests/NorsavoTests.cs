@@ -191,7 +191,7 @@ namespace Bench.Tests
         public void InstrumentWindowSendsQueriesAndReaddresses()
         {
             using (Cable cable = new Cable("scpi.py", 120, "--link", "iotech", "--values",
-                Cable.Values("18 *IDN? FIRST", "5 *IDN? SECOND")))
+                Cable.Values("18 *IDN? FIRST", "5 *IDN? SECOND", "18 *ESE? 32", "18 *SRE? 16")))
             {
                 SCPI_DEVICE device = new SCPI_DEVICE();
                 Form form = Dialogs.OpenAndConnect(device, cable.Port, "IOTECH Micro488A");
@@ -199,6 +199,8 @@ namespace Bench.Tests
                 Control scpi = Dialogs.Tab(form, "SCPI");
                 Dialogs.Click(scpi, "buttonIDN");
                 Assert.Equal("FIRST", Dialogs.Text(scpi, "textBoxIDN"));
+                Assert.Equal(32, device.StarESE());
+                Assert.Equal(16, device.StarSRE());
 
                 Control text = Dialogs.Tab(form, "Text Commands");
                 Dialogs.Type(text, "textBoxCommand", "CURR 1.5");
