@@ -116,12 +116,15 @@ namespace NORSAVO
         }
 
         /// <summary>
-        /// Unlike the other clears, this takes no lock and lets exceptions reach the caller.
+        /// Unlike the other clears, this lets exceptions reach the caller.
         /// </summary>
         public void ClearConnectionAuto()
         {
             this.CheckConnectionForData();
-            this.myAutoQueue.Clear();
+            lock (this.myAutoQueue)
+            {
+                this.myAutoQueue.Clear();
+            }
         }
 
         public void ClearConnectionMonitor()
@@ -452,7 +455,10 @@ namespace NORSAVO
                 try
                 {
                     this.CheckConnectionForData();
-                    value = this.myAutoQueue.Dequeue();
+                    lock (this.myAutoQueue)
+                    {
+                        value = this.myAutoQueue.Dequeue();
+                    }
                 }
                 catch
                 {
@@ -556,7 +562,7 @@ namespace NORSAVO
         }
 
         /// <summary>
-        /// Reads myAutoQueue without a lock, unlike the read queue.
+        /// Reads myAutoQueue under its lock, like the read queue.
         /// </summary>
         public virtual int ReadExistingByteAuto()
         {
@@ -566,9 +572,12 @@ namespace NORSAVO
                 {
                     this.CheckConnectionForData();
                 }
-                if (this.myAutoQueue.Count > 0)
+                lock (this.myAutoQueue)
                 {
-                    return this.myAutoQueue.Dequeue();
+                    if (this.myAutoQueue.Count > 0)
+                    {
+                        return this.myAutoQueue.Dequeue();
+                    }
                 }
             }
             catch
@@ -669,9 +678,8 @@ namespace NORSAVO
 
         /// <summary>
         /// Uploads a hex file one record at a time. The first record gets a 60000 ms reply timeout,
-        /// later records 1000 ms. A rejected record restarts the upload from the start of the file,
-        /// so the loop ends only when the whole file goes through with every record accepted. The
-        /// result is that of the last record.
+        /// later records 1000 ms. A rejected record restarts the upload from the start of the file;
+        /// the tenth rejection ends it with false. The result is that of the last record.
         /// </summary>
         public virtual bool SendBootLoaderFile(StreamReader lfile)
         {
@@ -685,6 +693,7 @@ namespace NORSAVO
                         // SetConnectionState.
                         this.myConnectionState = 1;
                         int sent = 0;
+                        int restarts = 0;
                         lfile.BaseStream.Position = 0L;
                         bool accepted = false;
                         while (!lfile.EndOfStream)
@@ -702,6 +711,10 @@ namespace NORSAVO
                             }
                             else
                             {
+                                if (++restarts == 10)
+                                {
+                                    break;
+                                }
                                 sent = 0;
                                 lfile.BaseStream.Position = 0L;
                                 // Needed after the seek, otherwise ReadLine would return text
@@ -901,11 +914,14 @@ namespace NORSAVO
             }
             if (this.myConnectionState == 3)
             {
-                this.myAutoQueue.Enqueue(ldata);
-                // Drops the oldest bytes to keep at most MaxAutoQueueLength.
-                while (this.myAutoQueue.Count > this.MaxAutoQueueLength)
+                lock (this.myAutoQueue)
                 {
-                    this.myAutoQueue.Dequeue();
+                    this.myAutoQueue.Enqueue(ldata);
+                    // Drops the oldest bytes to keep at most MaxAutoQueueLength.
+                    while (this.myAutoQueue.Count > this.MaxAutoQueueLength)
+                    {
+                        this.myAutoQueue.Dequeue();
+                    }
                 }
             }
             else if ((this.myConnectionState == 2) || (this.myConnectionState == 1))

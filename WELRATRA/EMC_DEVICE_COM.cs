@@ -141,12 +141,15 @@ namespace WELRATRA
         }
 
         /// <summary>
-        /// Unlike the other clears, this takes no lock and lets exceptions reach the caller.
+        /// Unlike the other clears, this lets exceptions reach the caller.
         /// </summary>
         public void ClearConnectionAuto()
         {
             this.CheckConnectionForData();
-            this.myAutoQueue.Clear();
+            lock (this.myAutoQueue)
+            {
+                this.myAutoQueue.Clear();
+            }
         }
 
         public void ClearConnectionMonitor()
@@ -476,7 +479,10 @@ namespace WELRATRA
                 try
                 {
                     this.CheckConnectionForData();
-                    value = this.myAutoQueue.Dequeue();
+                    lock (this.myAutoQueue)
+                    {
+                        value = this.myAutoQueue.Dequeue();
+                    }
                 }
                 catch
                 {
@@ -580,7 +586,7 @@ namespace WELRATRA
         }
 
         /// <summary>
-        /// Reads myAutoQueue without a lock, unlike the read queue.
+        /// Reads myAutoQueue under its lock, like the read queue.
         /// </summary>
         public virtual int ReadExistingByteAuto()
         {
@@ -590,9 +596,12 @@ namespace WELRATRA
                 {
                     this.CheckConnectionForData();
                 }
-                if (this.myAutoQueue.Count > 0)
+                lock (this.myAutoQueue)
                 {
-                    return this.myAutoQueue.Dequeue();
+                    if (this.myAutoQueue.Count > 0)
+                    {
+                        return this.myAutoQueue.Dequeue();
+                    }
                 }
             }
             catch
@@ -693,9 +702,8 @@ namespace WELRATRA
 
         /// <summary>
         /// Uploads a hex file one record at a time. The first record gets a 60000 ms reply timeout,
-        /// later records 1000 ms. A rejected record restarts the upload from the start of the file,
-        /// so the loop ends only when the whole file goes through with every record accepted. The
-        /// result is that of the last record.
+        /// later records 1000 ms. A rejected record restarts the upload from the start of the file;
+        /// the tenth rejection ends it with false. The result is that of the last record.
         /// </summary>
         public virtual bool SendBootLoaderFile(StreamReader lfile)
         {
@@ -709,6 +717,7 @@ namespace WELRATRA
                         // SetConnectionState.
                         this.myConnectionState = 1;
                         int sent = 0;
+                        int restarts = 0;
                         lfile.BaseStream.Position = 0L;
                         bool accepted = false;
                         while (!lfile.EndOfStream)
@@ -726,6 +735,10 @@ namespace WELRATRA
                             }
                             else
                             {
+                                if (++restarts == 10)
+                                {
+                                    break;
+                                }
                                 sent = 0;
                                 lfile.BaseStream.Position = 0L;
                                 // Needed after the seek, otherwise ReadLine would return text
@@ -925,11 +938,14 @@ namespace WELRATRA
             }
             if (this.myConnectionState == 3)
             {
-                this.myAutoQueue.Enqueue(ldata);
-                // Drops the oldest bytes to keep at most MaxAutoQueueLength.
-                while (this.myAutoQueue.Count > this.MaxAutoQueueLength)
+                lock (this.myAutoQueue)
                 {
-                    this.myAutoQueue.Dequeue();
+                    this.myAutoQueue.Enqueue(ldata);
+                    // Drops the oldest bytes to keep at most MaxAutoQueueLength.
+                    while (this.myAutoQueue.Count > this.MaxAutoQueueLength)
+                    {
+                        this.myAutoQueue.Dequeue();
+                    }
                 }
             }
             else if ((this.myConnectionState == 2) || (this.myConnectionState == 1))

@@ -175,7 +175,14 @@ namespace Bench.Tests
                 Dialogs.Pump(0.5);
                 Assert.Contains("TX:0xA5 65 00 F6", Dialogs.Text(monitor, "textBoxLogData"));
                 Assert.Contains("RX:0xAA", Dialogs.Text(monitor, "textBoxLogData"));
-                string file = Cable.Values(":0100000001FE", ":00000001FF");
+                string file = Cable.Values(":0100000001FE", ":0100000001FF");
+                using (System.IO.StreamReader hex = new System.IO.StreamReader(file))
+                {
+                    var upload = System.Threading.Tasks.Task.Run(() => device.SendBootLoaderFile(hex));
+                    Assert.True(upload.Wait(20000));
+                    Assert.False(upload.Result);
+                }
+                file = Cable.Values(":0100000001FE", ":00000001FF");
                 using (System.IO.StreamReader hex = new System.IO.StreamReader(file))
                     Assert.True(device.SendBootLoaderFile(hex));
                 Dialogs.Pump(0.5);
