@@ -282,7 +282,6 @@ namespace WELRATRA
                 if (Read(rsp, rsp_len, 1) < 1) { return false; }
                 rsp_len++;
 
-                Read(rsp, 1, 1);
                 rsp_len = rsp[1];
 
                 int idx;
