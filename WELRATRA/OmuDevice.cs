@@ -60,18 +60,20 @@ namespace WELRATRA
 
                 SetRegister(0x027B, 0x040B); //EXEC Transformer Test
 
-                // The loop ends when the register reads 0x0B or a read fails; in both cases NMAX
-                // and M are read next.
+                // The loop ends when the register reads 0x0B. A failed read returns 0, as the
+                // other getters do.
                 while (data != 0x0B)
                 {
                     if (!GetRegister(0x027B, ref data))
                     {
-                        break;
+                        return 0.0;
                     }
                 }
 
-                GetRegister(0x027C, ref NMAX);
-                GetRegister(0x027D, ref M);
+                if (!GetRegister(0x027C, ref NMAX) || !GetRegister(0x027D, ref M))
+                {
+                    return 0.0;
+                }
             }
             catch
             {
