@@ -90,7 +90,10 @@ namespace WELRATRA
             }
             catch
             {
-                textBoxVoltageRatio.Text = "NA";
+                if (!textBoxVoltageRatio.ContainsFocus)
+                {
+                    textBoxVoltageRatio.Text = "NA";
+                }
             }
 
             try

@@ -306,6 +306,26 @@ namespace Bench.Tests
         }
     
         [Fact]
+        public void PpmScalingPageKeepsTheRatioBeingTyped()
+        {
+            using (Cable cable = new Cable("cli.py", 122))
+            {
+                EMC_DEVICE_CLI_78630_PPM device = new EMC_DEVICE_CLI_78630_PPM();
+                Form form = Dialogs.OpenAndConnect(device, cable.Port);
+                Control scaling = Dialogs.Tab(form, "Scaling");
+                TextBox ratio = (TextBox)scaling.Controls.Find("textBoxVoltageRatio", true)[0];
+                Assert.True(ratio.Focus());
+                ratio.Text = "";
+                Assert.Equal("NA", Dialogs.Text(scaling, "textBoxFSV"));
+                Assert.Equal("", ratio.Text);
+                ratio.Text = "2000";
+                Assert.Equal("500", Dialogs.Text(scaling, "textBoxFSV"));
+                Dialogs.Connection(form, 1);
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void CliDeviceWritesCeRamAndRoutesTheRealTimeMonitor()
         {
             using (Cable cable = new Cable("cli.py", 114, "--values", Cable.Values("RI2002 01", "RI2004 02")))
